@@ -7,7 +7,7 @@ namespace Valnenix.Files
 	/// <summary>
 	/// A strongly-typed collection of <see cref="Valnenix.Files.DayOfActivityRecord">DayOfActivityRecord</see> objects.
 	/// </summary>
-	public class DayOfActivityRecordCollection : System.Collections.CollectionBase
+	public class DayOfActivityRecordCollection : global::System.Collections.CollectionBase
 	{
 		/// <summary>
 		/// Internal, so only this assembly can add records.

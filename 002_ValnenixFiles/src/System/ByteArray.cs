@@ -216,13 +216,12 @@ namespace Valnenix.System
 
         /// <summary>
         /// Decodes a tachograph string of length bytes from the offset: the first byte is the code
-        /// page and the rest is the text in that code page. Trailing spaces and zero bytes are
-        /// removed.
+        /// page and the rest is the text in that code page. Trailing zero bytes are removed.
         /// </summary>
         public static string ToString(byte[] data, int offset, int length)
         {
             Encoding encoding = TachographEncoding.GetEncoding(data[offset]);
-            return encoding.GetString(data, offset + 1, length - 1).TrimEnd(' ', '\0');
+            return encoding.GetString(data, offset + 1, length - 1).TrimEnd('\0');
         }
 
         #endregion Static conversions

@@ -1,0 +1,9 @@
+namespace Valnenix.Files
+{
+    /// <summary>
+    /// One day of activity
+    /// </summary>
+    public class DayOfActivityRecord
+    {
+    }
+}
