@@ -1,0 +1,273 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Valnenix.Files;
+using Valnenix.System;
+using Xunit;
+
+namespace digiConnect.Tests
+{
+    /// <summary>
+    /// Valnenix.Files (tachograph download files) and the Valnenix.System byte rules that the
+    /// device and digiCentral protocols rest on.
+    /// </summary>
+    public class FilesTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "FilesTests-" + Guid.NewGuid().ToString("N"));
+
+        public FilesTests()
+        {
+            Directory.CreateDirectory(folder);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+
+        #region Tiny tachograph files
+
+        private static byte[] Bytes(params int[] values)
+        {
+            return values.Select(v => (byte)v).ToArray();
+        }
+
+        private static byte[] Be(uint value, int size)
+        {
+            return Enumerable.Range(0, size).Select(i => (byte)(value >> (8 * (size - 1 - i)))).ToArray();
+        }
+
+        private static byte[] Ia5(string text, int size)
+        {
+            return Encoding.ASCII.GetBytes(text.PadRight(size));
+        }
+
+        /// <summary>
+        /// A tachograph Name: code page 1 and 35 characters padded with spaces.
+        /// </summary>
+        private static byte[] Name(string text)
+        {
+            return Bytes(1).Concat(Ia5(text, 35)).ToArray();
+        }
+
+        private static byte[] Join(params byte[][] parts)
+        {
+            return parts.SelectMany(p => p).ToArray();
+        }
+
+        /// <summary>
+        /// A card file block: file ID, type (0 data, 1 signature, 2 second generation data), length.
+        /// </summary>
+        private static byte[] Block(uint fileId, int type, byte[] data)
+        {
+            return Join(Be(fileId, 2), Bytes(type), Be((uint)data.Length, 2), data);
+        }
+
+        /// <summary>
+        /// Card identification: member state, card number, authority, issue date, validity
+        /// begin, expiry date (65 bytes).
+        /// </summary>
+        private static byte[] CardIdentification(int nation, string cardNumber)
+        {
+            return Join(Bytes(nation), Ia5(cardNumber, 16), Name("Authority"), Be(0, 4), Be(1700000000, 4), Be(1900000000, 4));
+        }
+
+        private static byte[] CardFile(int cardType, byte[] identification, params byte[][] moreBlocks)
+        {
+            return Join(
+                Block(0x0002, 0, new byte[25]),
+                Block(0x0501, 0, Join(Bytes(cardType), new byte[9])),
+                Block(0x0520, 0, identification),
+                Block(0x0520, 1, new byte[128]),
+                Join(moreBlocks));
+        }
+
+        private static byte[] WorkshopCardFile(params byte[][] moreBlocks)
+        {
+            return CardFile(2, Join(CardIdentification(0x0D, "W000001234567100"), Name("Garage"), Name("Street 1"),
+                Name("Smith"), Name("John"), Ia5("en", 2)), moreBlocks);
+        }
+
+        private static byte[] DriverCardFile()
+        {
+            return CardFile(1, Join(CardIdentification(0x15, "DB12345678901200"), Name("Jones"), Name("Mary Ann"),
+                Be(0, 4), Ia5("en", 2)));
+        }
+
+        private TachographFile Open(byte[] bytes)
+        {
+            string filename = Path.Combine(folder, Guid.NewGuid().ToString("N"));
+            File.WriteAllBytes(filename, bytes);
+            return new TachographFile(filename);
+        }
+
+        #endregion Tiny tachograph files
+
+        [Fact]
+        public void WorkshopCardFileNamesFollowTheNamingConventions()
+        {
+            var file = Open(WorkshopCardFile());
+            var downloadDate = new DateTime(2024, 1, 5, 9, 30, 0);
+
+            Assert.Equal(Types.WorkshopCard, file.Type);
+            Assert.Equal("C_20240105_0930_J_Smith_W000001234567100.ddd", file.WorkshopCard.GetFilename(downloadDate, 0));
+            Assert.Equal("D__W0000012345672401050930.c1b", file.WorkshopCard.GetFilename(downloadDate, 1));
+            Assert.Equal("C_W000001234567100_D_20240105_0930.tgd", file.WorkshopCard.GetFilename(downloadDate, 2));
+        }
+
+        [Fact]
+        public void DriverCardGivesTheHolderName()
+        {
+            var file = Open(DriverCardFile());
+
+            Assert.Equal(Types.DriverCard, file.Type);
+            Assert.Equal("Jones", file.DriverCard.CardHolderSurname.TrimEnd());
+            Assert.Equal("Mary Ann", file.DriverCard.CardHolderFirstNames.TrimEnd());
+        }
+
+        [Fact]
+        public void FirstGenerationVehicleUnitGivesTheRegistration()
+        {
+            var overview = Join(Bytes(0x76, 0x01), new byte[194 + 194], Ia5("VIN12345678901234", 17),
+                Bytes(0x15, 0x01), Ia5("AB12 CDE", 13), new byte[20]);
+            var file = Open(Join(overview, Bytes(0x76, 0x02), new byte[30]));
+
+            Assert.Equal(Types.VehicleUnit, file.Type);
+            Assert.Equal("AB12 CDE", file.VehicleUnit.VehicleRegistrationNumber.TrimEnd());
+        }
+
+        [Fact]
+        public void SecondGenerationVehicleUnitGivesTheRegistrationFromItsRecordArrays()
+        {
+            // Record arrays: record type, record size, number of records, records.
+            var file = Open(Join(Bytes(0x76, 0x31),
+                Bytes(0x04), Be(205, 2), Be(1, 2), new byte[205],               // MemberStateCertificate
+                Bytes(0x0F), Be(205, 2), Be(1, 2), new byte[205],               // VuCertificate
+                Bytes(0x0A), Be(17, 2), Be(1, 2), Ia5("VIN12345678901234", 17), // VehicleIdentificationNumber
+                Bytes(0x24), Be(15, 2), Be(1, 2), Bytes(0x0D, 0x01), Ia5("M-XY 123", 13)));
+
+            Assert.Equal(Types.VehicleUnit, file.Type);
+            Assert.Equal("M-XY 123", file.VehicleUnit.VehicleRegistrationNumber.TrimEnd());
+        }
+
+        [Fact]
+        public void FileThatIsNoCardOrUnitIsUnknown()
+        {
+            // FileTransfer deletes such files instead of uploading them.
+            Assert.Equal(Types.Unknown, Open(Encoding.ASCII.GetBytes("not a tachograph file")).Type);
+            Assert.Equal(Types.Unknown, Open(new byte[0]).Type);
+        }
+
+        [Fact]
+        public void LastActivityReadsTheNewestRecordAcrossTheEndOfTheCyclicBuffer()
+        {
+            // A 40-byte buffer; the newest record (16 bytes) starts at 30 and wraps to the start.
+            var day = 1704412800u; // 2024-01-05 00:00 UTC
+            var record = Join(Be(0, 2), Be(16, 2), Be(day, 4), Be(1, 2), Be(100, 2),
+                Be((3 << 11) | 375, 2),             // driving from 06:15
+                Be(0x8000 | (0 << 11) | 1060, 2));  // co-driver slot, break from 17:40
+            var buffer = new byte[40];
+            Array.Copy(record, 0, buffer, 30, 10);
+            Array.Copy(record, 10, buffer, 0, 6);
+            var activity = Block(0x0504, 0, Join(Be(30, 2), Be(30, 2), buffer));
+
+            var file = Open(WorkshopCardFile(activity));
+
+            Assert.True(file.WorkshopCard.LastActivity == (TimeReal)new DateTime(2024, 1, 5, 17, 40, 0, DateTimeKind.Utc));
+        }
+
+        [Fact]
+        public void MultiByteValuesAreBigEndian()
+        {
+            Assert.Equal(Bytes(0x12, 0x34), ByteArray.FromUInt16(0x1234));
+            Assert.Equal(Bytes(0x12, 0x34, 0x56), ByteArray.FromUInt24(0x123456));
+            Assert.Equal((short)0x1234, ByteArray.ToInt16(Bytes(0, 0x12, 0x34), 1));
+            Assert.Equal(0x123456u, ByteArray.ToUInt24(Bytes(0x12, 0x34, 0x56), 0));
+            Assert.Equal(0x3456u, ByteArray.ToUInt32(Bytes(0x12, 0x34, 0x56), 1, 2));
+
+            // digiCentral login and upload key: bytes 1-3 and byte 3 of the TimeReal are its low bits.
+            TimeReal connectedAt = new DateTime(2024, 3, 1, 12, 0, 0, DateTimeKind.Utc);
+            Assert.Equal(Bytes(0x65, 0xE1, 0xC3, 0x40), ByteArray.FromTimeReal(connectedAt));
+            Assert.Equal(0xE1C340u, ByteArray.ToUInt24(ByteArray.FromTimeReal(connectedAt), 1));
+        }
+
+        [Fact]
+        public void TimeRealRoundTripsThroughBytesAndDateTime()
+        {
+            var utc = new DateTime(2024, 3, 1, 12, 0, 0, DateTimeKind.Utc);
+            TimeReal time = utc;
+
+            TimeReal read = ByteArray.ToTimeReal(Bytes(0xFF).Concat(ByteArray.FromTimeReal(time)).ToArray(), 1);
+
+            Assert.True(read == time);
+            Assert.Equal(utc, ((DateTime)read).ToUniversalTime());
+            Assert.Equal("2024-03-01 12:00:00", read.ToString());
+            // The date pickers are limited to these and cast back.
+            Assert.True((TimeReal)(DateTime)TimeReal.MinValue == TimeReal.MinValue);
+            Assert.True((TimeReal)(DateTime)TimeReal.MaxValue == TimeReal.MaxValue);
+            Assert.True(TimeReal.MinValue < time && time < TimeReal.MaxValue);
+        }
+
+        [Fact]
+        public void SerialNumberIsPaddedOrCutToEightIA5Bytes()
+        {
+            var shortSerial = new ByteArray(8);
+            shortSerial.SetRange(0, ByteArray.FromIA5String("12345"));
+            var longSerial = new ByteArray(8);
+            longSerial.SetRange(0, ByteArray.FromIA5String("1234567890"));
+
+            Assert.Equal(Bytes('1', '2', '3', '4', '5', 0, 0, 0), shortSerial.ToBytes());
+            Assert.Equal("12345", ByteArray.ToIA5String(shortSerial.ToBytes(), 0, 8));
+            Assert.Equal("12345678", ByteArray.ToIA5String(longSerial.ToBytes(), 0, 8));
+        }
+
+        [Fact]
+        public void HexStringForms()
+        {
+            var data = Bytes(0x0A, 0xFF, 0x00);
+
+            Assert.Equal("0AFF00", ByteArray.ToHexString(data));
+            Assert.Equal("0A FF 00", ByteArray.ToHexString(data, " "));
+            Assert.Equal("FF00", ByteArray.ToHexString(data, 1, 2));
+            Assert.Equal("0A-FF", ByteArray.ToHexString(data, 0, 2, "-"));
+            // digiDLBConfiguration stores its block as hex text and reads it back.
+            Assert.Equal(data, ByteArray.FromHexString(ByteArray.ToHexString(data)));
+        }
+
+        [Fact]
+        public void ToStringDecodesWithTheCodePageInTheFirstByte()
+        {
+            // 0xA3 is a pound sign in ISO 8859-1, an L with stroke in ISO 8859-2 and a Cyrillic
+            // "yo" in KOI8-R.
+            Assert.Equal("\u00A3ab", ByteArray.ToString(Bytes(1, 0xA3, 'a', 'b', 0, 0), 0, 6));
+            Assert.Equal("\u0141ab", ByteArray.ToString(Bytes(9, 2, 0xA3, 'a', 'b'), 1, 4));
+            Assert.Equal("\u0451", ByteArray.ToString(Bytes(80, 0xA3), 0, 2));
+
+            // A registration written as Configure does reads back the same.
+            var registration = new ByteArray(14);
+            registration[0] = 2;
+            registration.SetRange(1, 13, TachographEncoding.GetEncoding(registration[0]).GetBytes("\u0141D 12345"));
+            Assert.Equal("\u0141D 12345", ByteArray.ToString(registration.ToBytes(), 0, 14));
+        }
+
+        [Fact]
+        public void BitServesAsComboIndexAndCheckBox()
+        {
+            Assert.Equal(1, Convert.ToInt32((Bit)1));
+            Assert.Equal(0, Convert.ToInt32((Bit)false));
+            Assert.True((Bit)true);
+        }
+
+        [Fact]
+        public void FirmwareUpgradeNeedsAHigherVersion()
+        {
+            var current = new FirmwareVersion(new Version(2, 9, 1, 5));
+
+            Assert.True(new FirmwareVersion(new Version(2, 10, 1, 0)) > current);
+            Assert.False(new FirmwareVersion(new Version(2, 9, 1, 5)) > current);
+            Assert.True(new FirmwareVersion(new Version("2.9.1.5")) == current);
+            Assert.False(current.IsEditionEqual(new FirmwareVersion(new Version(2, 9, 2, 5))));
+        }
+    }
+}
