@@ -264,7 +264,7 @@ namespace digiConnect
             }
         }
 
-        private void digiCentral_Progress(object sender, digiCentral.ProgressEventArgs e)
+        private void digiCentral_Progress(object sender, global::digiCentral.ProgressEventArgs e)
         {
             if (fileTransferProgress != null)
             {
@@ -355,10 +355,10 @@ namespace digiConnect
                 // device, which gives the fixed 900-second wait.
                 if (string.IsNullOrEmpty(Properties.ApplicationSettings.Default.RecentlyUsedDevice))
                 {
-                    throw new digiCentral.UnauthorisedDeviceException(Properties.Resources.FileTransferCheckSettings);
+                    throw new global::digiCentral.UnauthorisedDeviceException(Properties.Resources.FileTransferCheckSettings);
                 }
-                var client = new digiCentral.Client();
-                client.Progress += new digiCentral.ProgressEventHandler(digiCentral_Progress);
+                var client = new global::digiCentral.Client();
+                client.Progress += new global::digiCentral.ProgressEventHandler(digiCentral_Progress);
                 client.SetProxyServer(Properties.ApplicationSettings.Default.digiCentralUseProxy, Properties.ApplicationSettings.Default.digiCentralProxyServer, Properties.ApplicationSettings.Default.digiCentralProxyPortNumber, Properties.ApplicationSettings.Default.digiCentralProxyUsername, Properties.ApplicationSettings.Default.digiCentralProxyPassword);
                 client.Connect(Properties.ApplicationSettings.Default.digiCentralHostName, Properties.ApplicationSettings.Default.digiCentralPortNumber);
                 client.SetSerialNumber(Properties.ApplicationSettings.Default.RecentlyUsedDevice);
@@ -369,7 +369,7 @@ namespace digiConnect
                 errorMessage = null;
                 return true;
             }
-            catch (digiCentral.ConnectionFailureException e)
+            catch (global::digiCentral.ConnectionFailureException e)
             {
                 errorMessage = e;
                 Invoke(new Action(() =>
@@ -379,7 +379,7 @@ namespace digiConnect
                 }));
                 NextAttempt = DateTime.Now.AddSeconds(maxPause);
             }
-            catch (digiCentral.UnauthorisedDeviceException e)
+            catch (global::digiCentral.UnauthorisedDeviceException e)
             {
                 errorMessage = e;
                 Invoke(new Action(() =>

@@ -36,15 +36,15 @@ namespace digiConnect
                 textBoxHostName.Text = Properties.ApplicationSettings.Default.digiCentralHostName;
                 numericPortNumber.Value = Properties.ApplicationSettings.Default.digiCentralPortNumber;
 
-                checkBoxdigiCentralUseProxy.Checked = (Properties.ApplicationSettings.Default.digiCentralUseProxy != digiCentral.ProxyOptions.None);
+                checkBoxdigiCentralUseProxy.Checked = (Properties.ApplicationSettings.Default.digiCentralUseProxy != global::digiCentral.ProxyOptions.None);
                 textBoxProxyServer.Text = Properties.ApplicationSettings.Default.digiCentralProxyServer;
                 numericProxyPortNumber.Value = Properties.ApplicationSettings.Default.digiCentralProxyPortNumber;
 
                 // These must run after the proxy check box is set, because its CheckedChanged
                 // handler selects SOCKS4. If they ran earlier, a stored SOCKS5 choice would be
                 // overwritten.
-                radioButtonSOCKS4.Checked = Properties.ApplicationSettings.Default.digiCentralUseProxy == digiCentral.ProxyOptions.SOCKS4;
-                radioButtonSOCKS5.Checked = Properties.ApplicationSettings.Default.digiCentralUseProxy == digiCentral.ProxyOptions.SOCKS5;
+                radioButtonSOCKS4.Checked = Properties.ApplicationSettings.Default.digiCentralUseProxy == global::digiCentral.ProxyOptions.SOCKS4;
+                radioButtonSOCKS5.Checked = Properties.ApplicationSettings.Default.digiCentralUseProxy == global::digiCentral.ProxyOptions.SOCKS5;
                 
                 textBoxProxyUsername.Text = Properties.ApplicationSettings.Default.digiCentralProxyUsername;
                 textBoxProxyPassword.Text = Properties.ApplicationSettings.Default.digiCentralProxyPassword;
@@ -164,7 +164,7 @@ namespace digiConnect
             {
                 try
                 {
-                    digiCentral.Client client = new digiCentral.Client();
+                    global::digiCentral.Client client = new global::digiCentral.Client();
                     client.SetProxyServer(GetSelectedProxyOption(), textBoxProxyServer.Text, (int)numericProxyPortNumber.Value, textBoxProxyUsername.Text, textBoxProxyPassword.Text);
                     client.Connect(textBoxHostName.Text, (int)numericPortNumber.Value);
 
@@ -196,7 +196,7 @@ namespace digiConnect
             {
                 try
                 {
-                    digiCentral.Client client = new digiCentral.Client();
+                    global::digiCentral.Client client = new global::digiCentral.Client();
                     client.SetProxyServer(GetSelectedProxyOption(), textBoxProxyServer.Text, (int)numericProxyPortNumber.Value, textBoxProxyUsername.Text, textBoxProxyPassword.Text);
                     client.Connect(textBoxHostName.Text, (int)numericPortNumber.Value);
                     client.AskAcknowledge();
@@ -294,18 +294,18 @@ namespace digiConnect
         /// <summary>
         /// Returns None when the proxy is off or no SOCKS version is selected.
         /// </summary>
-        private digiCentral.ProxyOptions GetSelectedProxyOption()
+        private global::digiCentral.ProxyOptions GetSelectedProxyOption()
         {
             if (checkBoxdigiCentralUseProxy.Checked)
             {
                 if (radioButtonSOCKS4.Checked)
-                    return digiCentral.ProxyOptions.SOCKS4;
+                    return global::digiCentral.ProxyOptions.SOCKS4;
 
                 else if (radioButtonSOCKS5.Checked)
-                    return digiCentral.ProxyOptions.SOCKS5;
+                    return global::digiCentral.ProxyOptions.SOCKS5;
             }
 
-            return digiCentral.ProxyOptions.None;
+            return global::digiCentral.ProxyOptions.None;
         }
 
         #endregion
