@@ -21,8 +21,8 @@ namespace ObveRix.Utilities
         private TaskDialogButton buttonCancel;
 
         /// <summary>
-        /// Kept across Show calls on the same instance. After Yes to all, later task-dialog calls
-        /// return Yes without showing anything.
+        /// Kept across Show calls on the same instance. After Yes to all, later calls return Yes
+        /// without showing anything.
         /// </summary>
         private YesAllNoCancelDialogResult lastResult;
 
@@ -114,7 +114,10 @@ namespace ObveRix.Utilities
             }
             else
             {
-                return messageBox.Show(owner, instruction + "\r\n" + text);
+                // As on the task-dialog path, Yes to all is remembered and reported as Yes.
+                if (lastResult != YesAllNoCancelDialogResult.YesToAll)
+                    lastResult = messageBox.Show(owner, instruction + "\r\n" + text);
+                return lastResult == YesAllNoCancelDialogResult.YesToAll ? YesAllNoCancelDialogResult.Yes : lastResult;
             }
         }
 
