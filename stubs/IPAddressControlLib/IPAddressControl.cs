@@ -17,7 +17,7 @@ namespace IPAddressControlLib
     public class IPAddressControl : UserControl
     {
         private readonly TextBox[] fields = new TextBox[4];
-        private readonly Label[] dots = new Label[3];
+        private readonly Rectangle[] dots = new Rectangle[3];
         private bool allowInternalTab;
         private bool autoHeight;
         private bool readOnly;
@@ -36,17 +36,9 @@ namespace IPAddressControlLib
                 field.TextChanged += Field_TextChanged;
                 field.Leave += Field_Leave;
                 fields[i] = field;
-                Controls.Add(field);
             }
-            for (int i = 0; i < dots.Length; i++)
-            {
-                var dot = new Label();
-                dot.Text = ".";
-                dot.TextAlign = ContentAlignment.MiddleCenter;
-                dot.BackColor = Color.Transparent;
-                dots[i] = dot;
-                Controls.Add(dot);
-            }
+            // Added together, after all exist, because each Add lays the control out.
+            Controls.AddRange(fields);
             BackColor = SystemColors.Window;
             AllowInternalTab = false;
         }
@@ -182,7 +174,7 @@ namespace IPAddressControlLib
             base.OnLayout(e);
 
             var area = ClientRectangle;
-            int dotWidth = TextRenderer.MeasureText(".", Font).Width;
+            int dotWidth = TextRenderer.MeasureText(".", Font).Width + 2;
             int fieldWidth = Math.Max(1, (area.Width - 3 * dotWidth) / 4);
             int fieldHeight = fields[0].PreferredHeight;
             int y = Math.Max(0, (area.Height - fieldHeight) / 2);
@@ -193,10 +185,22 @@ namespace IPAddressControlLib
                 x += fieldWidth;
                 if (i < dots.Length)
                 {
-                    dots[i].SetBounds(x, y, dotWidth, fieldHeight);
+                    dots[i] = new Rectangle(x, y, dotWidth, fieldHeight);
                     x += dotWidth;
                 }
             }
+            Invalidate();
+        }
+
+        /// <summary>
+        /// Draws the dots in the gaps between the fields.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            foreach (var dot in dots)
+                TextRenderer.DrawText(e.Graphics, ".", Font, dot, Enabled ? ForeColor : SystemColors.GrayText,
+                                      TextFormatFlags.HorizontalCenter | TextFormatFlags.Bottom | TextFormatFlags.NoPadding);
         }
 
         private void Field_KeyPress(object sender, KeyPressEventArgs e)

@@ -64,6 +64,11 @@ namespace digiFFS
                     return data;
                 case Instructions.Acknowledge.Failure:
                     throw new digiCentral.DigiCentralException(Resources.CommandNotRecognised);
+                case Instructions.Acknowledge.Error:
+                    // As for digiCentral: the instruction and a status byte, then the message.
+                    if (length > 2)
+                        throw new digiCentral.DigiCentralException(ByteArray.ToIA5String(packet, PacketBytePosition.Data + 2, length - 2));
+                    throw new digiCentral.DigiCentralException(String.Format(Resources.GeneralError, packet[PacketBytePosition.Instruction]));
                 default:
                     throw new digiCentral.DigiCentralException(String.Format(Resources.GeneralError, packet[PacketBytePosition.Instruction]));
             }
