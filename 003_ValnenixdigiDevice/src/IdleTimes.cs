@@ -1,5 +1,3 @@
-using System;
-
 namespace Valnenix.digiDevice
 {
     public class IdleTimes

@@ -1,0 +1,4 @@
+namespace Valnenix.digiDevice
+{
+    public delegate void ArchiveCompleteEventHandler(object sender, ArchiveCompleteEventArgs e);
+}

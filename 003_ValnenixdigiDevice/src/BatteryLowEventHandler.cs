@@ -1,0 +1,4 @@
+namespace Valnenix.digiDevice
+{
+    public delegate void BatteryLowEventHandler(object sender, BatteryLowEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace Valnenix.digiDevice
+{
+    public delegate void BluetoothLEDeviceDiscoveredEventHandler(object sender, BluetoothLEDeviceDiscoveredEventArgs e);
+}

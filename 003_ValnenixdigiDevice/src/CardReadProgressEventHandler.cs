@@ -1,0 +1,4 @@
+namespace Valnenix.digiDevice
+{
+    public delegate void CardReadProgressEventHandler(object sender, CardReadProgressEventArgs e);
+}

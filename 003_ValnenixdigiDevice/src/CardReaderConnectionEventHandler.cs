@@ -1,0 +1,4 @@
+namespace Valnenix.digiDevice
+{
+    public delegate void CardReaderConnectionEventHandler(object sender, CardReaderConnectionEventArgs e);
+}

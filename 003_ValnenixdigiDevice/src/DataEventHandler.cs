@@ -1,0 +1,4 @@
+namespace Valnenix.digiDevice
+{
+    public delegate void DataEventHandler(object sender, DataEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace Valnenix.digiDevice
+{
+    public delegate void DeviceChangeEventHandler(object sender, DeviceChangeEventArgs e);
+}

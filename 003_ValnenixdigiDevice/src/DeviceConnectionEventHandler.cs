@@ -1,0 +1,4 @@
+namespace Valnenix.digiDevice
+{
+    public delegate void DeviceConnectionEventHandler(object sender, DeviceConnectionEventArgs e);
+}

@@ -1,0 +1,156 @@
+using System;
+using System.Threading;
+
+namespace Valnenix.digiDevice
+{
+    /// <summary>
+    /// Finds the units connected to the computer and raises events as they come and go.
+    /// Discovery starts on first use of a collection and then polls every 500 ms on a
+    /// background thread, so every event is raised off the UI thread.
+    /// </summary>
+    public static class DeviceManager
+    {
+        private const int PollInterval = 500;
+        /// <summary>Values of the operating system's device-change message.</summary>
+        private const int DeviceArrival = 0x8000, DeviceRemoveComplete = 0x8004, DeviceInterface = 5;
+
+        private static readonly object sync = new object();
+        private static readonly DeviceManagerSettings settings = new DeviceManagerSettings();
+        private static readonly CardReaderCollection cardReaders = new CardReaderCollection();
+        private static readonly DeviceCollection devices = new DeviceCollection();
+        private static readonly NetworkedDeviceCollection networkedDevices = new NetworkedDeviceCollection();
+        private static readonly DirectDownloaderCollection directDownloaders = new DirectDownloaderCollection();
+        private static Thread thread;
+        private static ManualResetEvent stop;
+
+        public static event EventHandler ConnectionAdded;
+
+        public static event EventHandler ConnectionRemoved;
+
+        public static event DeviceChangeEventHandler DeviceChange;
+
+        public static DeviceManagerSettings Settings
+        {
+            get { return settings; }
+        }
+
+        public static CardReaderCollection CardReaders
+        {
+            get
+            {
+                Start();
+                return cardReaders;
+            }
+        }
+
+        public static DeviceCollection Devices
+        {
+            get
+            {
+                Start();
+                return devices;
+            }
+        }
+
+        public static NetworkedDeviceCollection NetworkedDevices
+        {
+            get
+            {
+                Start();
+                return networkedDevices;
+            }
+        }
+
+        public static DirectDownloaderCollection DirectDownloaders
+        {
+            get
+            {
+                Start();
+                return directDownloaders;
+            }
+        }
+
+        /// <summary>
+        /// Stops discovery and waits for the poll thread to finish.
+        /// </summary>
+        public static void Close()
+        {
+            Thread running;
+            lock (sync)
+            {
+                running = thread;
+                if (running == null)
+                    return;
+                stop.Set();
+                thread = null;
+            }
+            running.Join(5000);
+        }
+
+        /// <summary>
+        /// The first call polls once, so the units already connected are listed when it returns,
+        /// and starts the poll thread.
+        /// </summary>
+        private static void Start()
+        {
+            lock (sync)
+            {
+                if (thread != null)
+                    return;
+                stop = new ManualResetEvent(false);
+                Poll();
+                ManualResetEvent stopping = stop;
+                thread = new Thread(() =>
+                {
+                    while (!stopping.WaitOne(PollInterval))
+                        Poll();
+                });
+                thread.IsBackground = true;
+                thread.Name = "DeviceManager";
+                thread.Start();
+            }
+        }
+
+        private static void Poll()
+        {
+            Guard(cardReaders.Poll);
+            Guard(devices.Poll);
+            Guard(networkedDevices.Poll);
+            Guard(directDownloaders.Poll);
+        }
+
+        internal static void OnConnected(bool usb)
+        {
+            if (usb)
+                Raise(DeviceChange, h => h(null, new DeviceChangeEventArgs(DeviceArrival, DeviceInterface)));
+            Raise(ConnectionAdded, h => h(null, EventArgs.Empty));
+        }
+
+        internal static void OnDisconnected(bool usb)
+        {
+            if (usb)
+                Raise(DeviceChange, h => h(null, new DeviceChangeEventArgs(DeviceRemoveComplete, DeviceInterface)));
+            Raise(ConnectionRemoved, h => h(null, EventArgs.Empty));
+        }
+
+        /// <summary>
+        /// Calls an event's handlers. A handler's exception does not stop discovery.
+        /// </summary>
+        internal static void Raise<T>(T handler, Action<T> call) where T : class
+        {
+            if (handler != null)
+                Guard(() => call(handler));
+        }
+
+        internal static void Guard(Action action)
+        {
+            try
+            {
+                action();
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}

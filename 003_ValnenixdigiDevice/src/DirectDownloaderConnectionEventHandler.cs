@@ -1,0 +1,4 @@
+namespace Valnenix.digiDevice
+{
+    public delegate void DirectDownloaderConnectionEventHandler(object sender, DirectDownloaderConnectionEventArgs e);
+}

@@ -1,0 +1,10 @@
+namespace Valnenix.digiDevice
+{
+    /// <summary>
+    /// Transport of a direct downloader.
+    /// </summary>
+    public enum DirectDownloaderType
+    {
+        BluetoothLE = 0
+    }
+}

@@ -1,0 +1,4 @@
+namespace Valnenix.digiDevice
+{
+    public delegate void DownloadCompleteEventHandler(object sender, DownloadCompleteEventArgs e);
+}

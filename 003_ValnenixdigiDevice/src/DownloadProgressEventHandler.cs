@@ -1,0 +1,4 @@
+namespace Valnenix.digiDevice
+{
+    public delegate void DownloadProgressEventHandler(object sender, DownloadProgressEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace Valnenix.digiDevice
+{
+    public delegate void FileProgressEventHandler(object sender, FileProgressEventArgs e);
+}

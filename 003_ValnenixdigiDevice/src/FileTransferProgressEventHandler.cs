@@ -1,0 +1,4 @@
+namespace Valnenix.digiDevice
+{
+    public delegate void FileTransferProgressEventHandler(object sender, FileTransferProgressEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace Valnenix.digiDevice
+{
+    public delegate void NetworkedDeviceConnectionEventHandler(object sender, NetworkedDeviceConnectionEventArgs e);
+}
