@@ -1,3 +1,4 @@
+using System;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Xml;
@@ -6,10 +7,15 @@ using Valnenix.System;
 
 namespace Valnenix.digiDevice
 {
+    /// <summary>
+    /// Configuration of a digidlb.
+    /// Block layout (8 bytes): flags (0: UseCANTachographSource bit 0, WrappedCommand bit 1, true =
+    /// UDP), CANAddress (1), BaudRate (2, two bytes, 16 MHz divisor, 65535 = default).
+    /// </summary>
     [Serializable]
-    public class digiDLBConfiguration : DeviceConfiguration, IXmlSerializable
+    public class digidlbConfiguration : DeviceConfiguration, IXmlSerializable
     {
-		private digiDLBConfiguration() : this(new byte[maxSize])
+		private digidlbConfiguration() : this(new byte[maxSize])
 		{
 			// The new block starts with every byte set to 0xFF, the blank value, rather than zero;
 			// the constructor chain has already sized it to maxSize.
@@ -17,9 +23,57 @@ namespace Valnenix.digiDevice
 				data[i] = 0xFF;
 		}
 
-		internal digiDLBConfiguration(byte[] data) : base(data)
+		internal digidlbConfiguration(byte[] data) : base(data)
 		{
 		}
+
+        public bool UseCANTachographSource
+        {
+            get
+            {
+                return GetBit(data, 0, 0);
+            }
+            set
+            {
+                SetBit(data, 0, 0, value);
+            }
+        }
+
+        public bool WrappedCommand
+        {
+            get
+            {
+                return GetBit(data, 0, 1);
+            }
+            set
+            {
+                SetBit(data, 0, 1, value);
+            }
+        }
+
+        public byte CANAddress
+        {
+            get
+            {
+                return data[1];
+            }
+            set
+            {
+                data[1] = value;
+            }
+        }
+
+        public ushort BaudRate
+        {
+            get
+            {
+                return GetUInt16(data, 2);
+            }
+            set
+            {
+                SetUInt16(data, 2, value);
+            }
+        }
 
         #region IXmlSerializable Members
 
@@ -43,6 +97,6 @@ namespace Valnenix.digiDevice
 
         #endregion
 
-        private static int maxSize = 8;
+        internal static int maxSize = 8;
 	}
 }
