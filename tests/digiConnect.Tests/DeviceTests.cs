@@ -14,13 +14,19 @@ namespace digiConnect.Tests
     /// The device library against the hardware stand-in: units plugged in as folders, their
     /// files and cards read, written and typed from their bytes.
     /// </summary>
-    public class DeviceTests
+    [Collection("Hardware stand-in")]
+    public class DeviceTests : IDisposable
     {
         private static readonly string root = Path.Combine(Path.GetTempPath(), "DeviceTests-" + Guid.NewGuid().ToString("N"));
 
-        static DeviceTests()
+        public DeviceTests()
         {
             Hardware.Root = root;
+        }
+
+        public void Dispose()
+        {
+            Hardware.Root = null;
         }
 
         #region Units and files
@@ -60,22 +66,17 @@ namespace digiConnect.Tests
                 .Concat(Block(0x050E, 0, download)).ToArray();
         }
 
-        private static T Wait<T>(Action<Action<T>> subscribe, Action<Action<T>> unsubscribe, Action act) where T : class
+        /// <summary>
+        /// Subscribes, acts, and returns what the subscription reports within 5 s.
+        /// </summary>
+        private static T Wait<T>(Action<Action<T>> subscribe, Action act) where T : class
         {
             T result = null;
             ManualResetEventSlim done = new ManualResetEventSlim();
-            Action<T> handler = value => { result = value; done.Set(); };
-            subscribe(handler);
-            try
-            {
-                act();
-                Assert.True(done.Wait(5000), "no event within 5 s");
-                return result;
-            }
-            finally
-            {
-                unsubscribe(handler);
-            }
+            subscribe(value => { result = value; done.Set(); });
+            act();
+            Assert.True(done.Wait(5000), "no event within 5 s");
+            return result;
         }
 
         private static Device Connect(string serial, string identity)
@@ -150,7 +151,6 @@ namespace digiConnect.Tests
         {
             CardReader reader = Wait<CardReader>(
                 h => DeviceManager.CardReaders.CardReaderConnected += (s, e) => { if (e.CardReader.Name == "reader1") h(e.CardReader); },
-                h => { },
                 () => Unit(Hardware.CardReaders, "reader1", "Type=digifob\nSerialNumber=20000001\n"));
             Assert.False(reader.IsCardInserted());
 
@@ -189,7 +189,6 @@ namespace digiConnect.Tests
             ushort id = device.UploadFile(path);
             Device reconnected = Wait<Device>(
                 h => DeviceManager.Devices.DeviceConnected += (s, e) => { if (e.Device.Identity.SerialNumber == "10000003") h(e.Device); },
-                h => { },
                 () => device.Restore(id));
             Assert.Equal("2.1.0.0", reconnected.FirmwareVersion.ToString());
             reconnected.DeleteFile(id);
@@ -203,7 +202,6 @@ namespace digiConnect.Tests
             Assert.Throws<DigiDeviceException>(() => DeviceManager.Devices.ConnectToRemoteDevice("39999999", "4711"));
             Device device = Wait<Device>(
                 h => DeviceManager.Devices.DeviceConnected += (s, e) => { if (e.Device.Identity.SerialNumber == "30000001") h(e.Device); },
-                h => { },
                 () => Assert.True(DeviceManager.Devices.ConnectToRemoteDevice("30000001", "4711")));
             Assert.Equal(DeviceTypes.digipostpro2, device.Identity.DeviceType);
         }
