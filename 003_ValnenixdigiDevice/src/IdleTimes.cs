@@ -1,3 +1,5 @@
+using System;
+
 namespace Valnenix.digiDevice
 {
     public class IdleTimes
