@@ -1,26 +1,28 @@
 using System;
-using System.Xml.Serialization;
-using System.Xml.Schema;
 using System.Xml;
-using Valnenix.System.Tasks;
+using System.Xml.Schema;
+using System.Xml.Serialization;
 using Valnenix.System;
 
 namespace Valnenix.digiDevice
 {
+    /// <summary>
+    /// Configuration of a digipostpro.
+    /// Block layout (9 bytes): as OptionsConfiguration.
+    /// </summary>
     [Serializable]
-    public class digiDLBConfiguration : DeviceConfiguration, IXmlSerializable
+    public class digipostproConfiguration : OptionsConfiguration, IXmlSerializable
     {
-		private digiDLBConfiguration() : this(new byte[maxSize])
-		{
-			// The new block starts with every byte set to 0xFF, the blank value, rather than zero;
-			// the constructor chain has already sized it to maxSize.
-			for (int i = 0; i < maxSize; i++)
-				data[i] = 0xFF;
-		}
+        private digipostproConfiguration() : this(new byte[maxSize])
+        {
+            // A new block starts blank, with every byte 0xFF.
+            for (int i = 0; i < maxSize; i++)
+                data[i] = 0xFF;
+        }
 
-		internal digiDLBConfiguration(byte[] data) : base(data)
-		{
-		}
+        internal digipostproConfiguration(byte[] data) : base(data)
+        {
+        }
 
         #region IXmlSerializable Members
 
@@ -44,6 +46,6 @@ namespace Valnenix.digiDevice
 
         #endregion
 
-        private static int maxSize = 8;
-	}
+        internal static int maxSize = 9;
+    }
 }
