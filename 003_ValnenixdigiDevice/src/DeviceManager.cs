@@ -5,8 +5,8 @@ namespace Valnenix.digiDevice
 {
     /// <summary>
     /// Finds the units connected to the computer and raises events as they come and go.
-    /// Discovery starts on first use of a collection and then polls every 500 ms on a
-    /// background thread, so every event is raised off the UI thread.
+    /// Discovery starts on first use of a collection and polls every 500 ms on a background
+    /// thread, so every event is raised off the UI thread.
     /// </summary>
     public static class DeviceManager
     {
@@ -88,8 +88,9 @@ namespace Valnenix.digiDevice
         }
 
         /// <summary>
-        /// The first call polls once, so the units already connected are listed when it returns,
-        /// and starts the poll thread.
+        /// The first call starts the poll thread. Its first poll comes one interval later, so a
+        /// caller that attaches its handlers right after first use also hears of the units that
+        /// were connected before.
         /// </summary>
         private static void Start()
         {
@@ -98,7 +99,6 @@ namespace Valnenix.digiDevice
                 if (thread != null)
                     return;
                 stop = new ManualResetEvent(false);
-                Poll();
                 ManualResetEvent stopping = stop;
                 thread = new Thread(() =>
                 {
