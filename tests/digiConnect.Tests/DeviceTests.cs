@@ -39,6 +39,11 @@ namespace digiConnect.Tests
             return folder;
         }
 
+        private static byte[] BigEndian(uint value)
+        {
+            return new byte[] { (byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value };
+        }
+
         private static byte[] Block(int fileId, int type, byte[] data)
         {
             return new byte[] { (byte)(fileId >> 8), (byte)fileId, (byte)type, (byte)(data.Length >> 8), (byte)data.Length }.Concat(data).ToArray();
@@ -60,7 +65,7 @@ namespace digiConnect.Tests
         {
             byte[] identification = new byte[] { 0x0D }.Concat(Encoding.ASCII.GetBytes(cardNumber.PadRight(16))).Concat(new byte[48])
                 .Concat(Name(surname, 36)).Concat(Name(firstNames, 36)).Concat(new byte[6]).ToArray();
-            byte[] download = BitConverter.GetBytes(lastDownload).Reverse().ToArray();
+            byte[] download = BigEndian(lastDownload);
             return Block(0x0501, 0, new byte[] { 1, 0, 1, 0, 0, 0, 0, 0, 0, 0 })
                 .Concat(Block(0x0520, 0, identification))
                 .Concat(Block(0x050E, 0, download)).ToArray();
@@ -181,10 +186,10 @@ namespace digiConnect.Tests
                 .Concat(Encoding.ASCII.GetBytes("1000")).Concat(new byte[] { 9, 9, 9 }).ToArray();
             uint sum = (uint)firmware.Sum(b => b);
             string path = Path.Combine(root, "fw.bin");
-            File.WriteAllBytes(path, firmware.Concat(BitConverter.GetBytes(sum + 1).Reverse()).ToArray());
+            File.WriteAllBytes(path, firmware.Concat(BigEndian(sum + 1)).ToArray());
             Assert.Throws<FirmwareFileException>(() => device.UploadFile(path));
 
-            File.WriteAllBytes(path, firmware.Concat(BitConverter.GetBytes(sum).Reverse()).ToArray());
+            File.WriteAllBytes(path, firmware.Concat(BigEndian(sum)).ToArray());
             Assert.Equal(Types.Firmware, new DeviceFile(path).Type);
             ushort id = device.UploadFile(path);
             Device reconnected = Wait<Device>(
