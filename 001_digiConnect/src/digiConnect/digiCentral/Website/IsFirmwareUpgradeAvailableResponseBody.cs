@@ -1,0 +1,17 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+
+namespace digiConnect.digiCentral.Website
+{
+  [DebuggerStepThroughAttribute()]
+  [GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+  [EditorBrowsableAttribute(EditorBrowsableState.Advanced)]
+  [DataContractAttribute(Namespace = "digiCentral.Website")]
+  public partial class IsFirmwareUpgradeAvailableResponseBody
+  {
+    [DataMemberAttribute(Order = 0)]
+    public bool IsFirmwareUpgradeAvailableResult;
+  }
+}
