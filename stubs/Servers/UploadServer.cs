@@ -112,7 +112,8 @@ namespace ServerStandIn
                 var key = (byte)(ByteArray.FromTimeReal(session.ConnectedAt)[3] ^ ByteArray.FromUInt24(chunkOffset)[1]);
                 var chunk = new byte[256];
                 Array.Copy(data, position, chunk, 0, 256);
-                var plain = Decrypt(chunk, key);
+                // Data.Encrypt is its own inverse: the same call with the same key decrypts.
+                var plain = Data.Encrypt(chunk, key);
 
                 // The last chunk is padded to 256 bytes; the file length from 0xFC cuts it.
                 var count = (int)Math.Min(256, session.FileData.Length - chunkOffset);
@@ -123,14 +124,6 @@ namespace ServerStandIn
             if (session.Received.All(r => r))
                 Store(session);
             return Reply(OK, new byte[0]);
-        }
-
-        /// <summary>
-        /// Reverses Data.Encrypt for one chunk.
-        /// </summary>
-        private static byte[] Decrypt(byte[] chunk, byte key)
-        {
-            return Data.Decrypt(chunk, key);
         }
 
         private void Store(UploadSession session)
