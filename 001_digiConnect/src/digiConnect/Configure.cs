@@ -219,6 +219,17 @@ namespace digiConnect {
 			return false;
 		}
 
+		/// <summary>
+		/// A type is configurable when it has its own setup method, found by name as the
+		/// constructors do. digicard2 and digicard4 need WiFi, which only the overload above knows.
+		/// </summary>
+		public static bool IsConfigurable(DeviceTypes deviceType) {
+			if (new DeviceTypes[] { DeviceTypes.digicard2, DeviceTypes.digicard4 }.Contains(deviceType))
+				return false;
+
+			return typeof(Configure).GetMethod(deviceType.ToString(), BindingFlags.Instance | BindingFlags.NonPublic) != null;
+		}
+
 		public CardReader CardReader {
 			get;
 			private set;

@@ -79,6 +79,35 @@ namespace digiConnect
             }
         }
 
+        /// <summary>
+        /// The delivered file is archived, and uploaded like the other panels' files once the
+        /// archive accepts it; the progress popup closes either way.
+        /// </summary>
+        void NetworkedDevice_ArchiveComplete(object sender, ArchiveCompleteEventArgs e)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new ArchiveCompleteEventHandler(NetworkedDevice_ArchiveComplete), sender, e);
+                return;
+            }
+
+            try
+            {
+                if (Archive.WriteFile(DateTime.UtcNow, e.Data) && Properties.ApplicationSettings.Default.UploadTodigiCentral)
+                {
+                    FileTransfer.Add(DateTime.UtcNow, e.Data);
+                }
+            }
+            catch (Exception ex)
+            {
+                ObveRix.Utilities.ExceptionHelper.ShowException(ex);
+            }
+            finally
+            {
+                if (archiveFileProgress != null) CloseArchiveFileProgress();
+            }
+        }
+
         private void CloseArchiveFileProgress() {
             archiveFileProgress.Close();
             archiveFileProgress = null;
