@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace digiConnect.Tests
+{
+    public class StartTests
+    {
+        /// <summary>
+        /// Starts the program as Main does, with one download device in the hardware stand-in,
+        /// and waits for the home screen's start timer to give it a panel.
+        /// </summary>
+        [Fact]
+        public void StartShowsPanelForConnectedDevice()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "digiConnect-start-" + Guid.NewGuid().ToString("N"));
+            string unit = Path.Combine(root, "devices", "10000001");
+            Directory.CreateDirectory(unit);
+            File.WriteAllText(Path.Combine(unit, "identity.txt"),
+                "Type=digidl\nSerialNumber=10000001\nFirmware=1.2.0.0\nConnectivity=None\nModuleID=1\nFeatures=VUDownload\n");
+            string previous = Environment.GetEnvironmentVariable("DIGICONNECT_HARDWARE");
+            Environment.SetEnvironmentVariable("DIGICONNECT_HARDWARE", root);
+
+            WizardDevice panel = null;
+            Exception error = null;
+            try
+            {
+                Thread thread = new Thread(() =>
+                {
+                    try
+                    {
+                        Properties.ApplicationSettings.LoadSettings();
+                        Wizard wizard = new Wizard();
+
+                        DateTime deadline = DateTime.Now.AddSeconds(30);
+                        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 250 };
+                        timer.Tick += (o, e) =>
+                        {
+                            // On a first run the options screen comes first; it is accepted as
+                            // the user would.
+                            Form options = Application.OpenForms["Options"];
+                            if (options != null)
+                                options.DialogResult = DialogResult.OK;
+
+                            panel = FindPanel(wizard);
+                            if (panel != null || DateTime.Now > deadline)
+                            {
+                                timer.Stop();
+                                wizard.Close();
+                            }
+                        };
+                        timer.Start();
+                        Application.Run(wizard);
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                    }
+                });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                thread.Join();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("DIGICONNECT_HARDWARE", previous);
+                Directory.Delete(root, true);
+            }
+
+            Assert.Null(error);
+            Assert.NotNull(panel);
+            Assert.Equal("10000001", panel.Device.Identity.SerialNumber);
+        }
+
+        static WizardDevice FindPanel(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                WizardDevice panel = control as WizardDevice ?? FindPanel(control);
+                if (panel != null)
+                    return panel;
+            }
+            return null;
+        }
+    }
+}
