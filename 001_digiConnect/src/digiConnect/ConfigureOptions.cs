@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -54,9 +53,9 @@ namespace digiConnect
         /// <summary>
         /// The device's language names, in the order of their numbers.
         /// </summary>
-        public IList Languages
+        public string[] Languages
         {
-            get { return (IList)comboBoxLanguage.DataSource; }
+            get { return (string[])comboBoxLanguage.DataSource; }
             set { comboBoxLanguage.DataSource = value; }
         }
 
