@@ -8,7 +8,7 @@ namespace Valnenix.System
     /// TimeReal is in local time.
     /// </summary>
     [Serializable]
-    public struct TimeReal
+    public struct TimeReal : IComparable<TimeReal>
     {
         private static readonly DateTime epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
@@ -38,6 +38,19 @@ namespace Valnenix.System
         public uint Seconds
         {
             get { return this.seconds; }
+        }
+
+        /// <summary>
+        /// Midnight, local time, of the day this time falls on.
+        /// </summary>
+        public TimeReal Date
+        {
+            get { return ((DateTime)this).Date; }
+        }
+
+        public int CompareTo(TimeReal other)
+        {
+            return this.seconds.CompareTo(other.seconds);
         }
 
         public static implicit operator TimeReal(DateTime value)

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Security.Cryptography;
 using System.Xml;
 using System.Xml.Serialization;
+using Valnenix.digiDevice;
 
 namespace digiConnect.Properties
 {
