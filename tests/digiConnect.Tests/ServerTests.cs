@@ -44,7 +44,7 @@ namespace digiConnect.Tests
                 Assert.Equal("TEST0001", ApplicationSettings.Default.RecentlyUsedDevice);
 
                 var content = Enumerable.Range(0, 5000).Select(i => (byte)(i * 7 + i / 256)).ToArray();
-                var filename = Path.Combine(dataFolder, "upload.ddd");
+                var filename = Path.Combine(Directory.CreateDirectory(dataFolder).FullName, "upload.ddd");
                 File.WriteAllBytes(filename, content);
 
                 var fileTransfer = new FileTransfer();
