@@ -219,6 +219,17 @@ namespace digiConnect {
 			return false;
 		}
 
+		/// <summary>
+		/// A type is configurable when it has its own setup method, found by name as the
+		/// constructors do. digicard2 and digicard4 need WiFi, which only the overload above knows.
+		/// </summary>
+		public static bool IsConfigurable(DeviceTypes deviceType) {
+			if (new DeviceTypes[] { DeviceTypes.digicard2, DeviceTypes.digicard4 }.Contains(deviceType))
+				return false;
+
+			return typeof(Configure).GetMethod(deviceType.ToString(), BindingFlags.Instance | BindingFlags.NonPublic) != null;
+		}
+
 		public CardReader CardReader {
 			get;
 			private set;
@@ -3064,7 +3075,7 @@ namespace digiConnect {
 			options.TREP05 = control.TREP05;
 			// A TREP02 value of 252 selects a date-range download. Only in that case is the
 			// profile's date range copied into the device's download date range.
-			if (control.TREP02 == 252) {
+			if ((uint)control.TREP02 == 252) {
 				Device.VUDownloadOptions.DownloadDateRange.Start = control.DateRangeStart;
 				Device.VUDownloadOptions.DownloadDateRange.End = control.DateRangeEnd;
 			}
