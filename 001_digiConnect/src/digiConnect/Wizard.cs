@@ -86,8 +86,8 @@ namespace digiConnect
             this.Text = ObveRix.Utilities.ApplicationInfo.Title;
             FontHelper.UseStandardFont(this.Controls);
 
-            // Adjust the size of the titles
-            using (Font font = new Font(labelApplicationTitle.Font.FontFamily, 14.25f))
+            // Adjust the size of the titles. The label keeps using the font, so it is not disposed.
+            Font font = new Font(labelApplicationTitle.Font.FontFamily, 14.25f);
             {
                 labelApplicationTitle.Font = font;
                 labelApplicationTitle.Text = ObveRix.Utilities.ApplicationInfo.Title;
