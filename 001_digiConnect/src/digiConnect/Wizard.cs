@@ -42,7 +42,8 @@ namespace digiConnect
             FormWindowState state = FormWindowState.Normal;
             bool useDefaultPosition = true;
 
-            if (Properties.Settings.Default["HomeLocation"] != null)
+            // HomeLocation is a Point and never null; an empty HomeSize means nothing was saved yet.
+            if (Properties.Settings.Default.HomeSize != Size.Empty)
             {
                 location = Properties.Settings.Default.HomeLocation;
                 size = Properties.Settings.Default.HomeSize;
