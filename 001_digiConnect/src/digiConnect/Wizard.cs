@@ -117,7 +117,9 @@ namespace digiConnect
 
         #region Properties ***********************************************************************
 
-        public SizeF ScaleFactor { get; set; }
+        // No scaling until ScaleControl runs; Mono never calls it at the designed size, and a zero
+        // factor would shrink every device panel to nothing.
+        public SizeF ScaleFactor { get; set; } = new SizeF(1f, 1f);
 
         #endregion Properties ********************************************************************
 
