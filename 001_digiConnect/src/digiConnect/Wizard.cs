@@ -42,7 +42,8 @@ namespace digiConnect
             FormWindowState state = FormWindowState.Normal;
             bool useDefaultPosition = true;
 
-            if (Properties.Settings.Default["HomeLocation"] != null)
+            // HomeLocation is a Point and never null; an empty HomeSize means nothing was saved yet.
+            if (Properties.Settings.Default.HomeSize != Size.Empty)
             {
                 location = Properties.Settings.Default.HomeLocation;
                 size = Properties.Settings.Default.HomeSize;
@@ -86,8 +87,8 @@ namespace digiConnect
             this.Text = ObveRix.Utilities.ApplicationInfo.Title;
             FontHelper.UseStandardFont(this.Controls);
 
-            // Adjust the size of the titles
-            using (Font font = new Font(labelApplicationTitle.Font.FontFamily, 14.25f))
+            // Adjust the size of the titles. The label keeps using the font, so it is not disposed.
+            Font font = new Font(labelApplicationTitle.Font.FontFamily, 14.25f);
             {
                 labelApplicationTitle.Font = font;
                 labelApplicationTitle.Text = ObveRix.Utilities.ApplicationInfo.Title;
@@ -116,7 +117,9 @@ namespace digiConnect
 
         #region Properties ***********************************************************************
 
-        public SizeF ScaleFactor { get; set; }
+        // No scaling until ScaleControl runs; Mono never calls it at the designed size, and a zero
+        // factor would shrink every device panel to nothing.
+        public SizeF ScaleFactor { get; set; } = new SizeF(1f, 1f);
 
         #endregion Properties ********************************************************************
 
