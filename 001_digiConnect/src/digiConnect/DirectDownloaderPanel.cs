@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Valnenix.digiDevice;
@@ -11,6 +12,7 @@ namespace digiConnect
     public class DirectDownloaderPanel : DisplayPanel
     {
         private TableLayoutPanelNoFlicker table;
+        private int minimumHeight;
 
         private DirectDownloaderPanel() { }
 
@@ -19,6 +21,7 @@ namespace digiConnect
             DirectDownloader = downloader;
 
             InitializeComponent();
+            minimumHeight = Height;
         }
 
         DirectDownloader DirectDownloader { get; set; }
@@ -43,6 +46,7 @@ namespace digiConnect
         private void AddItem(Control item)
         {
             item.Dock = DockStyle.Fill;
+            item.SizeChanged += (o, e) => FitItems();
 
             table.SuspendLayout();
             table.RowCount += 1;
@@ -50,6 +54,22 @@ namespace digiConnect
             table.Controls.Add(item, 0, table.RowCount - 2);
             table.PerformLayout();
             table.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Grows the panel when the items' text needs more room than the designed height, and
+        /// takes it back to that height when the text shrinks again.
+        /// </summary>
+        private void FitItems()
+        {
+            // The icon row and the spacer row have fixed heights; the serial number and the
+            // items, one a row, take their own heights.
+            int height = Padding.Vertical + (int)table.RowStyles[0].Height + (int)table.RowStyles[2].Height;
+            foreach (Control control in table.Controls)
+            {
+                height += control.Height + control.Margin.Vertical;
+            }
+            Height = Math.Max(minimumHeight, height);
         }
 
         /// <summary>

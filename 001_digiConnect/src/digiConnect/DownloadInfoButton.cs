@@ -51,6 +51,7 @@ namespace digiConnect
         {
             frame = 0;
             timer.Enabled = true;
+            FitHeight();
             Invalidate();
         }
 
@@ -58,6 +59,7 @@ namespace digiConnect
         {
             timer.Enabled = false;
             progress = null;
+            FitHeight();
             Invalidate();
         }
 
@@ -65,7 +67,8 @@ namespace digiConnect
         {
             get
             {
-                if (!timer.Enabled)
+                // The base constructor asks for the details before the timer exists.
+                if (timer == null || !timer.Enabled)
                 {
                     return Text;
                 }
