@@ -103,6 +103,9 @@ namespace ObveRix.Utilities
                 return;
             }
             base.Show();
+            // AnimateWindow paints the popup while it fades in; where it cannot, the popup is
+            // painted here, as callers may block the UI thread straight after showing it.
+            Refresh();
 
             fadeTimer = new System.Threading.Timer(fadeTimer_Callback);
             fadeTimer.Change(1000, 100);
