@@ -7,11 +7,16 @@ namespace Valnenix.digiDevice
     /// </summary>
     public class ProxyServer
     {
+        /// <summary>
+        /// A new proxy takes the SOCKS port the program uses by default, so the port fields (1 to
+        /// 65535) can show it.
+        /// </summary>
         public ProxyServer()
         {
             HostName = String.Empty;
             Username = String.Empty;
             Password = String.Empty;
+            PortNumber = 1080;
         }
 
         public ProxyOptions UseProxy { get; set; }
