@@ -1,0 +1,241 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using HardwareStandIn;
+using Valnenix.digiDevice;
+using Xunit;
+
+namespace digiConnect.Tests
+{
+    /// <summary>
+    /// Configuring a device and changing its firmware, through Configure, FirmwareProgress and the
+    /// device library against the hardware stand-in.
+    /// </summary>
+    [Collection("Hardware stand-in")]
+    public class ConfigureJobsTests : IDisposable
+    {
+        private static readonly string root = Path.Combine(Path.GetTempPath(), "ConfigureJobsTests-" + Guid.NewGuid().ToString("N"));
+
+        public ConfigureJobsTests()
+        {
+            Hardware.Root = root;
+        }
+
+        public void Dispose()
+        {
+            Hardware.Root = null;
+        }
+
+        #region Units, reconnecting and private members
+
+        /// <summary>
+        /// Plugs in a unit whose memory holds a server configuration, as a device's does, and
+        /// returns the device once the library reports it.
+        /// </summary>
+        private static Device Connect(string serial, string identity)
+        {
+            string folder = Path.Combine(root, Hardware.Devices, serial);
+            Directory.CreateDirectory(Path.Combine(folder, "network"));
+            File.WriteAllText(Path.Combine(folder, "network", "ServerConfiguration.xml"),
+                "<ServerConfiguration><HostName>127.0.0.1</HostName><PortNumber>4616</PortNumber></ServerConfiguration>");
+            return Reconnected(serial, () => File.WriteAllText(Path.Combine(folder, "identity.txt"), identity));
+        }
+
+        /// <summary>
+        /// The device object the library reports for the serial number after the action.
+        /// </summary>
+        private static Device Reconnected(string serial, Action act)
+        {
+            Device device = null;
+            DeviceConnectionEventHandler handler = (s, e) => { if (e.Device.Identity.SerialNumber == serial) device = e.Device; };
+            DeviceManager.Devices.DeviceConnected += handler;
+            try
+            {
+                act();
+                SpinWait.SpinUntil(() => device != null, 10000);
+            }
+            finally
+            {
+                DeviceManager.Devices.DeviceConnected -= handler;
+            }
+            Assert.NotNull(device);
+            return device;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private static void Call(object owner, string name, params object[] arguments)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, arguments);
+        }
+
+        /// <summary>
+        /// A firmware file in the stand-in's format, for any serial number.
+        /// </summary>
+        private static string FirmwareFile(byte major, byte minor)
+        {
+            byte[] firmware = Encoding.ASCII.GetBytes("VXFW").Concat(new byte[] { major, minor, 0, 0, 0xFF, 0xFF, 0xFF, 0xFF, 0, 7, 7, 7 }).ToArray();
+            uint sum = (uint)firmware.Sum(b => b);
+            string path = Path.Combine(root, "firmware.bin");
+            File.WriteAllBytes(path, firmware.Concat(new byte[] { (byte)(sum >> 24), (byte)(sum >> 16), (byte)(sum >> 8), (byte)sum }).ToArray());
+            return path;
+        }
+
+        /// <summary>
+        /// Runs the progress form's stages; the form is closed as the user would once Close is
+        /// enabled again. Returns the image key of every stage row.
+        /// </summary>
+        private static string[] RunStages(FirmwareProgress progress, Action show)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            string[] stages = null;
+            timer.Tick += (o, e) =>
+            {
+                if (Field<Button>(progress, "buttonClose").Enabled)
+                {
+                    timer.Stop();
+                    stages = Field<ListView>(progress, "listProgress").Items.Cast<ListViewItem>().Select(i => i.ImageKey).ToArray();
+                    progress.Close();
+                }
+            };
+            timer.Start();
+            show();
+            progress.Dispose();
+            return stages;
+        }
+
+        #endregion
+
+        [Fact]
+        public void ConfigurationWrittenThroughTheDeviceReadsBackTheSameAfterReconnecting()
+        {
+            Device device = Connect("20000001", "Type=digidl\nFirmware=4.2.0.0\nConnectivity=LocalAreaNetwork\n");
+            digidlConfiguration config = (digidlConfiguration)device.DeviceConfiguration;
+            config.TaskPollInterval = 12;
+            config.LogSendInterval = 30;
+            config.CANAddress = 0x20;
+            config.OdometerLogging = true;
+            device.DeviceConfiguration = config;
+
+            Device reconnected = Reconnected("20000001", device.Reboot);
+            digidlConfiguration read = (digidlConfiguration)reconnected.DeviceConfiguration;
+            Assert.Equal(12, read.TaskPollInterval);
+            Assert.Equal(30, read.LogSendInterval);
+            Assert.Equal(0x20, read.CANAddress);
+            Assert.True(read.OdometerLogging);
+        }
+
+        [Fact]
+        public void ConfigureApplyWritesTheEditedPagesAndReopensWithThem()
+        {
+            Device device = Connect("20000002", "Type=digidl\nFirmware=4.2.0.0\nConnectivity=LocalAreaNetwork\n");
+            bool rebootRequired = false;
+            using (Configure configure = new Configure(device, null))
+            {
+                configure.RebootRequired += (s, e) => rebootRequired = true;
+                Button apply = Field<Button>(configure, "buttonApply");
+                Assert.False(apply.Enabled);
+
+                Field<Configuredigidl>(configure, "configuredigidl").LogSendInterval = 12;
+                ConfigureServer server = Field<ConfigureServer>(configure, "configureServer");
+                server.HostName = "digicentral.example";
+                server.PortNumber = 4700;
+                Assert.True(apply.Enabled);
+                Call(configure, "buttonApply_Click", apply, EventArgs.Empty);
+                Assert.False(apply.Enabled);
+                // digidl asks for its restart only once the dialog has closed.
+                Assert.False(rebootRequired);
+                configure.Close();
+            }
+            Assert.True(rebootRequired);
+
+            Device reconnected = Reconnected("20000002", device.Reboot);
+            using (Configure configure = new Configure(reconnected, null))
+            {
+                Assert.Equal(12, Field<Configuredigidl>(configure, "configuredigidl").LogSendInterval);
+                Assert.Equal("digicentral.example", Field<ConfigureServer>(configure, "configureServer").HostName);
+                Assert.Equal(4700, Field<ConfigureServer>(configure, "configureServer").PortNumber);
+            }
+        }
+
+        [Fact]
+        public void VehicleUnitDownloadOptionsSetOnTheirPagesRoundTripThroughTheDevice()
+        {
+            Device device = Connect("20000003", "Type=digifobpro\nFirmware=2.1.0.0\nFeatures=VUDownload,VUDownloadDateRange\n");
+            DateTime start = new DateTime(2024, 3, 1);
+            using (Configure configure = new Configure(device, null))
+            {
+                VehicleUnitDownload all = Field<VehicleUnitDownload>(configure, "allDownload");
+                all.TREP02 = (VUDownloadOptions.TREP02)30;
+                all.TREP05 = true;
+                VehicleUnitDownload custom = Field<VehicleUnitDownload>(configure, "customDownload");
+                custom.TREP02 = VUDownloadOptions.TREP02.Range;
+                custom.DateRangeStart = start;
+                Call(configure, "buttonApply_Click", null, EventArgs.Empty);
+                configure.Close();
+            }
+
+            VUDownloadOptions options = device.VUDownloadOptions;
+            Assert.Equal((VUDownloadOptions.TREP02)30, options.All.TREP02);
+            Assert.True(options.All.TREP05);
+            Assert.Equal(VUDownloadOptions.TREP02.Range, options.Custom.TREP02);
+            Assert.Equal(start, (DateTime)options.DownloadDateRange.Start);
+            using (Configure configure = new Configure(device, null))
+            {
+                Assert.Equal((VUDownloadOptions.TREP02)30, Field<VehicleUnitDownload>(configure, "allDownload").TREP02);
+                Assert.Equal(start, (DateTime)Field<VehicleUnitDownload>(configure, "latestDownload").DateRangeStart);
+            }
+        }
+
+        [Fact]
+        public void FirmwareProgressRunsEveryStageAndTheDeviceComesBackWithTheNewVersion()
+        {
+            Device device = Connect("20000004", "Type=digivu3\nFirmware=3.4.0.0\nFeatures=FirmwareUpgrade\n");
+            File.WriteAllBytes(Path.Combine(root, Hardware.Devices, "20000004", "config.bin"), new byte[] { 1, 2, 3 });
+            FirmwareProgress progress = new FirmwareProgress(device, FirmwareFile(3, 6));
+            string[] stages = RunStages(progress, progress.ShowFirmwareUpgrade);
+
+            Assert.Equal(new[] { "success", "success", "success", "success", "success" }, stages);
+            Assert.Equal("3.6.0.0", progress.Device.FirmwareVersion.ToString());
+            Assert.Empty(progress.Device.DirectoryList);
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(root, Hardware.Devices, "20000004", "backup", "config.bin")));
+        }
+
+        [Fact]
+        public void ConfigurationFileUploadRebootsTheDeviceAndWaitsForIt()
+        {
+            Device device = Connect("20000005", "Type=digipostpro\nFeatures=DeviceFileDecryption\n");
+            string file = Path.Combine(root, "settings.cfg");
+            File.WriteAllBytes(file, new byte[] { 1, 2, 3, 4 });
+            FirmwareProgress progress = new FirmwareProgress(device, file);
+            string[] stages = RunStages(progress, progress.ShowConfigurationFileUpload);
+
+            Assert.Equal(new[] { "success", "success", "success" }, stages);
+            Assert.NotSame(device, progress.Device);
+            Assert.Equal(new byte[] { 1, 2, 3, 4 }, File.ReadAllBytes(Path.Combine(root, Hardware.Devices, "20000005", "files", "settings.cfg")));
+        }
+
+        /// <summary>
+        /// New on the access point list passes fresh server and proxy settings; their ports must
+        /// fit the dialog's 1 to 65535 fields.
+        /// </summary>
+        [Fact]
+        public void WiFiSettingsOpensForANewAccessPoint()
+        {
+            Device device = Connect("20000006", "Type=digidl\nFirmware=4.2.0.0\nConnectivity=WiFi\n");
+            using (WiFiSettings settings = new WiFiSettings(device, new WiFiConnection(), new LANConnection(), new ServerConfiguration(), new ProxyServer()))
+            {
+                // Called directly: Show would hand an exception from Load to the thread
+                // exception handler instead of the test.
+                Call(settings, "OnLoad", EventArgs.Empty);
+            }
+        }
+    }
+}
