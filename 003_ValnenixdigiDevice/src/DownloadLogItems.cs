@@ -51,7 +51,7 @@ namespace Valnenix.digiDevice
                     item.Identification = metadata.Type == Types.VehicleUnit ? metadata.Name : metadata.Identification;
                     item.TREPs = metadata.TREPs;
                     item.DaysOfActivity = metadata.DaysOfActivity;
-                    item.Size = (int)new FileInfo(path).Length;
+                    item.Size = File.Exists(path) ? (int)new FileInfo(path).Length : 0;
                 }
                 else
                 {

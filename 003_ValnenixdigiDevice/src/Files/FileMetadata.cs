@@ -77,7 +77,7 @@ namespace Valnenix.digiDevice.Files
                     break;
                 case Valnenix.Files.Types.VehicleUnit:
                     metadata.Type = Types.VehicleUnit;
-                    metadata.Name = file.VehicleUnit.VehicleRegistrationNumber;
+                    metadata.Name = (file.VehicleUnit.VehicleRegistrationNumber ?? "").TrimEnd();
                     metadata.ReadVehicleUnit(bytes);
                     break;
             }
