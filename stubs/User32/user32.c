@@ -5,7 +5,9 @@
  * SetSortIcon throw. Built as libuser32.so, which Mono finds for "user32.dll" in the program's
  * folder. The header is reported as found and each header item as read and written unchanged,
  * so the list shows without a sort arrow; any other message does nothing and returns 0.
- * AnimateWindow is left out on purpose: its callers already go on without it.
+ * AnimateWindow (FormAnimator, used by every PopupNotifier) only reports success: Mono shows and
+ * hides the form itself, and a missing entry point there reaches Application.OnThreadException,
+ * which ends the program.
  */
 #define LVM_GETHEADER 0x101F
 #define HDM_GETITEMW 0x120B
@@ -29,4 +31,12 @@ long SendMessage(void *hwnd, unsigned int msg, void *wParam, void *lParam)
     default:
         return 0;
     }
+}
+
+int AnimateWindow(void *hwnd, unsigned int time, unsigned int flags)
+{
+    (void)hwnd;
+    (void)time;
+    (void)flags;
+    return 1;
 }
