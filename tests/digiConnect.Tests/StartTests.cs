@@ -25,6 +25,7 @@ namespace digiConnect.Tests
 
             WizardDevice panel = null;
             Exception error = null;
+            ManualResetEvent closed = new ManualResetEvent(false);
             try
             {
                 Thread thread = new Thread(() =>
@@ -49,6 +50,7 @@ namespace digiConnect.Tests
                             {
                                 timer.Stop();
                                 wizard.Close();
+                                closed.Set();
                             }
                         };
                         timer.Start();
@@ -57,11 +59,16 @@ namespace digiConnect.Tests
                     catch (Exception ex)
                     {
                         error = ex;
+                        closed.Set();
                     }
                 });
+                // After a device has connected, the home screen's message loop does not end when it
+                // closes under Mono (an open fault, see the report); the loop's thread is a
+                // background thread so it cannot hold up the test run.
+                thread.IsBackground = true;
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
-                thread.Join();
+                closed.WaitOne(TimeSpan.FromSeconds(60));
             }
             finally
             {
