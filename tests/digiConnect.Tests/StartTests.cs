@@ -6,6 +6,7 @@ using Xunit;
 
 namespace digiConnect.Tests
 {
+    [Collection("Hardware stand-in")]
     public class StartTests
     {
         /// <summary>
@@ -16,12 +17,14 @@ namespace digiConnect.Tests
         public void StartShowsPanelForConnectedDevice()
         {
             string root = Path.Combine(Path.GetTempPath(), "digiConnect-start-" + Guid.NewGuid().ToString("N"));
-            string unit = Path.Combine(root, "devices", "10000001");
+            string unit = Path.Combine(root, "devices", "10000077");
             Directory.CreateDirectory(unit);
             File.WriteAllText(Path.Combine(unit, "identity.txt"),
-                "Type=digidl\nSerialNumber=10000001\nFirmware=1.2.0.0\nConnectivity=None\nModuleID=1\nFeatures=VUDownload\n");
+                "Type=digidl\nSerialNumber=10000077\nFirmware=1.2.0.0\nConnectivity=None\nModuleID=1\nFeatures=VUDownload\n");
             string previous = Environment.GetEnvironmentVariable("DIGICONNECT_HARDWARE");
             Environment.SetEnvironmentVariable("DIGICONNECT_HARDWARE", root);
+            // Other tests may have set the stand-in's root directly, which wins over the variable.
+            HardwareStandIn.Hardware.Root = null;
 
             WizardDevice panel = null;
             Exception error = null;
@@ -73,12 +76,13 @@ namespace digiConnect.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("DIGICONNECT_HARDWARE", previous);
+                HardwareStandIn.Hardware.Root = null;
                 Directory.Delete(root, true);
             }
 
             Assert.Null(error);
             Assert.NotNull(panel);
-            Assert.Equal("10000001", panel.Device.Identity.SerialNumber);
+            Assert.Equal("10000077", panel.Device.Identity.SerialNumber);
         }
 
         static WizardDevice FindPanel(Control parent)
