@@ -138,8 +138,11 @@ namespace Valnenix.digiDevice
         /// </summary>
         internal static void Raise<T>(T handler, Action<T> call) where T : class
         {
+            // Each subscriber is called on its own, so one that throws (a closed window, say)
+            // doesn't keep the event from the others.
             if (handler != null)
-                Guard(() => call(handler));
+                foreach (Delegate single in ((Delegate)(object)handler).GetInvocationList())
+                    Guard(() => call((T)(object)single));
         }
 
         internal static void Guard(Action action)
