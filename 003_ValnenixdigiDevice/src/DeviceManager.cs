@@ -5,8 +5,8 @@ namespace Valnenix.digiDevice
 {
     /// <summary>
     /// Finds the units connected to the computer and raises events as they come and go.
-    /// Discovery starts on first use of a collection and polls every 500 ms on a background
-    /// thread, so every event is raised off the UI thread.
+    /// Discovery of each kind of unit starts on first use of its collection, and polls every 500 ms
+    /// on a background thread, so every event is raised off the UI thread.
     /// </summary>
     public static class DeviceManager
     {
@@ -21,6 +21,8 @@ namespace Valnenix.digiDevice
         private static readonly NetworkedDeviceCollection networkedDevices = new NetworkedDeviceCollection();
         private static readonly DirectDownloaderCollection directDownloaders = new DirectDownloaderCollection();
         private static Thread thread;
+        /// <summary>When each collection (card readers, devices, networked devices, direct downloaders) was first used.</summary>
+        private static readonly DateTime[] firstUse = { DateTime.MaxValue, DateTime.MaxValue, DateTime.MaxValue, DateTime.MaxValue };
         private static ManualResetEvent stop;
 
         public static event EventHandler ConnectionAdded;
@@ -38,7 +40,7 @@ namespace Valnenix.digiDevice
         {
             get
             {
-                Start();
+                Start(0);
                 return cardReaders;
             }
         }
@@ -47,7 +49,7 @@ namespace Valnenix.digiDevice
         {
             get
             {
-                Start();
+                Start(1);
                 return devices;
             }
         }
@@ -56,7 +58,7 @@ namespace Valnenix.digiDevice
         {
             get
             {
-                Start();
+                Start(2);
                 return networkedDevices;
             }
         }
@@ -65,7 +67,7 @@ namespace Valnenix.digiDevice
         {
             get
             {
-                Start();
+                Start(3);
                 return directDownloaders;
             }
         }
@@ -88,14 +90,16 @@ namespace Valnenix.digiDevice
         }
 
         /// <summary>
-        /// The first call starts the poll thread. Its first poll comes one interval later, so a
-        /// caller that attaches its handlers right after first use also hears of the units that
-        /// were connected before.
+        /// The first call starts the poll thread. A collection is first polled one interval after
+        /// its first use, so a caller that attaches its handlers right after first use also hears
+        /// of the units that were connected before.
         /// </summary>
-        private static void Start()
+        private static void Start(int collection)
         {
             lock (sync)
             {
+                if (firstUse[collection] == DateTime.MaxValue)
+                    firstUse[collection] = DateTime.UtcNow;
                 if (thread != null)
                     return;
                 stop = new ManualResetEvent(false);
@@ -113,10 +117,15 @@ namespace Valnenix.digiDevice
 
         private static void Poll()
         {
-            Guard(cardReaders.Poll);
-            Guard(devices.Poll);
-            Guard(networkedDevices.Poll);
-            Guard(directDownloaders.Poll);
+            DateTime due = DateTime.UtcNow.AddMilliseconds(-PollInterval);
+            if (firstUse[0] <= due)
+                Guard(cardReaders.Poll);
+            if (firstUse[1] <= due)
+                Guard(devices.Poll);
+            if (firstUse[2] <= due)
+                Guard(networkedDevices.Poll);
+            if (firstUse[3] <= due)
+                Guard(directDownloaders.Poll);
         }
 
         internal static void OnConnected(bool usb)
