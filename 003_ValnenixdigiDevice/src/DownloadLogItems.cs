@@ -48,7 +48,7 @@ namespace Valnenix.digiDevice
                 {
                     string path = unit.PathOf(parts[2].Trim());
                     FileMetadata metadata = FileMetadata.Read(path);
-                    item.Identification = metadata.Type == Types.VehicleUnit ? metadata.Name : metadata.Identification;
+                    item.Identification = (metadata.Type == Types.VehicleUnit ? metadata.Name : metadata.Identification) ?? "";
                     item.TREPs = metadata.TREPs;
                     item.DaysOfActivity = metadata.DaysOfActivity;
                     item.Size = File.Exists(path) ? (int)new FileInfo(path).Length : 0;

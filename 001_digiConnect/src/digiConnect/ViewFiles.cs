@@ -1374,12 +1374,13 @@ namespace digiConnect
 				{
 					// Width -1 sizes the column to its longest item and -2 sizes it to its header,
 					// so the larger of the two is kept. For example, a header of 80 and data of
-					// 120 gives 120.
+					// 120 gives 120. Mono works widths out only at EndUpdate, so it still reads -2
+					// here and is left at -2, which there also takes the larger of the two.
 					column.Width = -1;
 					int headerWidth = column.Width;
 					column.Width = -2;
 					int dataWidth = column.Width;
-					column.Width = Math.Max(headerWidth, dataWidth);
+					column.Width = dataWidth < 0 ? dataWidth : Math.Max(headerWidth, dataWidth);
 				}
 				// The Size column is sized to its data only.
 				columnSize.Width = -1;

@@ -68,7 +68,9 @@ namespace ObveRix.Utilities
                 column.AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
                 int contentWidth = column.Width;
                 column.AutoResize(ColumnHeaderAutoResizeStyle.HeaderSize);
-                if (contentWidth > column.Width)
+                // Mono works widths out only at EndUpdate, leaving -2 here, which then also
+                // takes the wider of header and contents.
+                if (column.Width >= 0 && contentWidth > column.Width)
                     column.Width = contentWidth;
             }
         }
