@@ -38,7 +38,9 @@ namespace ObveRix.Utilities
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show(owner, text, caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                // The instruction carries the warning itself (some callers give no text), so the
+                // fallback shows both, as QuestionBox does.
+                System.Windows.Forms.MessageBox.Show(owner, instruction + "\r\n" + text, caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
         }
     }
