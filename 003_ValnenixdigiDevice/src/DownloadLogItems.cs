@@ -48,10 +48,10 @@ namespace Valnenix.digiDevice
                 {
                     string path = unit.PathOf(parts[2].Trim());
                     FileMetadata metadata = FileMetadata.Read(path);
-                    item.Identification = metadata.Type == Types.VehicleUnit ? metadata.Name : metadata.Identification;
+                    item.Identification = (metadata.Type == Types.VehicleUnit ? metadata.Name : metadata.Identification) ?? "";
                     item.TREPs = metadata.TREPs;
                     item.DaysOfActivity = metadata.DaysOfActivity;
-                    item.Size = (int)new FileInfo(path).Length;
+                    item.Size = File.Exists(path) ? (int)new FileInfo(path).Length : 0;
                 }
                 else
                 {
