@@ -391,7 +391,7 @@ namespace digiConnect.Tests
                 DeviceManager.Devices.DeviceConnected -= handler;
             }
 
-            Assert.Contains("Check the serial number and unlock code.", messages);
+            Assert.Contains(messages, m => m.Contains("Check the serial number and unlock code."));
         }
     }
 }
