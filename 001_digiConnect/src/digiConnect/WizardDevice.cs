@@ -43,6 +43,7 @@ namespace digiConnect
 
             InitializePanel();
             ShowPanel();
+            ShowArchive();
 
             Log.WriteLine(" " + Thread.CurrentThread.ManagedThreadId + " - " + Device.Identity.SerialNumber + " Initialised");
         }
@@ -289,6 +290,58 @@ namespace digiConnect
 
                 this.Invoke(new Action(() => ShowFirmwareUpgradePrompt()));
             });
+        }
+
+        /// <summary>
+        /// New (unarchived) files on the device are archived at once (Automatic), when the archive
+        /// button is clicked (Notify), or left for View files (Manual).
+        /// </summary>
+        void ShowArchive()
+        {
+            if (!Device.IsFeatureSupported(Feature.FileStorage))
+                return;
+
+            bool newFiles = false;
+            foreach (DirectoryListItem item in Device.DirectoryList)
+                newFiles |= (item.Status & Status.Archived) != Status.Archived;
+
+            if (!newFiles)
+                return;
+
+            if (Properties.ApplicationSettings.Default.ArchiveOption == ArchiveOptions.Automatic)
+            {
+                ArchiveNewFiles();
+            }
+            else if (Properties.ApplicationSettings.Default.ArchiveOption == ArchiveOptions.Notify)
+            {
+                ArchiveButtonClicked += (o, e) => { ArchiveNewFiles(); HideArchiveButton(); };
+                ShowArchiveButton(string.Format(Properties.Resources.ArchivePromptText, Properties.Resources.ButtonArchive));
+            }
+        }
+
+        /// <summary>
+        /// Writes each unarchived file into the archive folder, as View files' archive task does,
+        /// and sets its Archived bit on the device. Files that are not tachograph files stay new.
+        /// </summary>
+        void ArchiveNewFiles()
+        {
+            try
+            {
+                using (new Hourglass())
+                {
+                    foreach (DirectoryListItem item in Device.DirectoryList)
+                    {
+                        if ((item.Status & Status.Archived) != Status.Archived &&
+                            Archive.WriteFile((DateTime)item.DownloadDate, Device.DownloadFile(item)))
+                            Device.FileStatus(item.FileID, item.Status | Status.Archived);
+                    }
+                    Device.DirectoryList.Refresh();
+                }
+            }
+            catch (Exception ex)
+            {
+                ExceptionHelper.ShowException(ex);
+            }
         }
 
         void ShowFirmwareUpgradePrompt()
