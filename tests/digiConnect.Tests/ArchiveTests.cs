@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using HardwareStandIn;
+using Valnenix.digiDevice;
+using Valnenix.digiDevice.Files;
+using Xunit;
+using ApplicationSettings = digiConnect.Properties.ApplicationSettings;
+
+namespace digiConnect.Tests
+{
+    /// <summary>
+    /// What the home screen's device panel does with a connected device's new files.
+    /// </summary>
+    [Collection("Hardware stand-in")]
+    public class ArchiveTests : IDisposable
+    {
+        private readonly string root = Path.Combine(Path.GetTempPath(), "ArchiveTests-" + Guid.NewGuid().ToString("N"));
+        private readonly string folder = ApplicationSettings.Default.ArchiveFolder;
+        private readonly ArchiveOptions option = ApplicationSettings.Default.ArchiveOption;
+        private readonly bool hierarchy = ApplicationSettings.Default.ArchiveFolderHierarchy;
+
+        public ArchiveTests()
+        {
+            Hardware.Root = root;
+        }
+
+        public void Dispose()
+        {
+            Hardware.Root = null;
+            ApplicationSettings.Default.ArchiveFolder = folder;
+            ApplicationSettings.Default.ArchiveOption = option;
+            ApplicationSettings.Default.ArchiveFolderHierarchy = hierarchy;
+            Directory.Delete(root, true);
+        }
+
+        /// <summary>
+        /// A driver card download: application identification, identification (nation, card
+        /// number, holder) and card download date.
+        /// </summary>
+        private static byte[] DriverCard(string cardNumber, string surname, string firstNames)
+        {
+            Func<string, byte[]> name = text => new byte[] { 1 }.Concat(Encoding.ASCII.GetBytes(text.PadRight(35))).ToArray();
+            Func<int, int, byte[], byte[]> block = (id, type, data) => new byte[] { (byte)(id >> 8), (byte)id, (byte)type, (byte)(data.Length >> 8), (byte)data.Length }.Concat(data).ToArray();
+            byte[] identification = new byte[] { 0x0D }.Concat(Encoding.ASCII.GetBytes(cardNumber.PadRight(16))).Concat(new byte[48])
+                .Concat(name(surname)).Concat(name(firstNames)).Concat(new byte[6]).ToArray();
+            return block(0x0501, 0, new byte[] { 1, 0, 1, 0, 0, 0, 0, 0, 0, 0 })
+                .Concat(block(0x0520, 0, identification))
+                .Concat(block(0x050E, 0, new byte[] { 0x65, 0x53, 0xF1, 0x00 })).ToArray();
+        }
+
+        [Fact]
+        public void AutomaticArchivesConnectedDevicesNewFiles()
+        {
+            string files = Path.Combine(root, Hardware.Devices, "10000088", "files");
+            Directory.CreateDirectory(files);
+            File.WriteAllBytes(Path.Combine(files, "anna.ddd"), DriverCard("DRV0000012345600", "Smith", "Anna"));
+            ApplicationSettings.Default.ArchiveFolder = Path.Combine(root, "archive");
+            ApplicationSettings.Default.ArchiveOption = ArchiveOptions.Automatic;
+            ApplicationSettings.Default.ArchiveFolderHierarchy = false;
+
+            Device device = null;
+            DeviceConnectionEventHandler handler = (s, e) => { if (e.Device.Identity.SerialNumber == "10000088") device = e.Device; };
+            DeviceManager.Devices.DeviceConnected += handler;
+            File.WriteAllText(Path.Combine(root, Hardware.Devices, "10000088", "identity.txt"), "Type=digivu\nFeatures=FileStorage\n");
+            SpinWait.SpinUntil(() => device != null, 5000);
+            DeviceManager.Devices.DeviceConnected -= handler;
+            Assert.NotNull(device);
+
+            using (new WizardDevice(device)) { }
+
+            Assert.Single(Directory.GetFiles(ApplicationSettings.Default.ArchiveFolder, "C_*_A_Smith*.ddd"));
+            Assert.Equal(Status.Archived, device.DirectoryList.Single().Status & Status.Archived);
+        }
+    }
+}
