@@ -27,6 +27,7 @@ namespace digiConnect.Tests
             HardwareStandIn.Hardware.Root = null;
 
             WizardDevice panel = null;
+            Wizard home = null;
             Exception error = null;
             ManualResetEvent closed = new ManualResetEvent(false);
             try
@@ -36,7 +37,7 @@ namespace digiConnect.Tests
                     try
                     {
                         Properties.ApplicationSettings.LoadSettings();
-                        Wizard wizard = new Wizard();
+                        Wizard wizard = home = new Wizard();
 
                         DateTime deadline = DateTime.Now.AddSeconds(30);
                         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 250 };
@@ -75,6 +76,17 @@ namespace digiConnect.Tests
             }
             finally
             {
+                // The home screen stays subscribed to the device library's events; later tests'
+                // units must not reach it.
+                foreach (object[] e in new object[][] {
+                    new object[] { Valnenix.digiDevice.DeviceManager.Devices, "DeviceConnected", "Devices_DeviceConnected" },
+                    new object[] { Valnenix.digiDevice.DeviceManager.CardReaders, "CardReaderConnected", "CardReaders_CardReaderConnected" },
+                    new object[] { Valnenix.digiDevice.DeviceManager.NetworkedDevices, "NetworkedDeviceConnected", "NetworkedDevices_NetworkedDeviceConnected" } })
+                {
+                    var ev = e[0].GetType().GetEvent((string)e[1]);
+                    if (home != null)
+                        ev.RemoveEventHandler(e[0], Delegate.CreateDelegate(ev.EventHandlerType, home, (string)e[2]));
+                }
                 Environment.SetEnvironmentVariable("DIGICONNECT_HARDWARE", previous);
                 HardwareStandIn.Hardware.Root = null;
                 Directory.Delete(root, true);
