@@ -1,0 +1,317 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using digiConnect.Properties;
+using HardwareStandIn;
+using Valnenix.digiDevice;
+using Xunit;
+
+namespace digiConnect.Tests
+{
+    /// <summary>
+    /// The home screen's network jobs through the program's own classes: a networked device's
+    /// archive, the options saved and read back, the digiCentral settings gate and the upgrade
+    /// prompt's answers. Settings are restored afterwards; the hardware stand-in points at a
+    /// temporary folder.
+    /// </summary>
+    [Collection("Hardware stand-in")]
+    public class NetworkJobsTests : IDisposable
+    {
+        private readonly string root = Path.Combine(Path.GetTempPath(), "NetworkJobsTests-" + Guid.NewGuid().ToString("N"));
+        private static readonly Assembly program = typeof(Wizard).Assembly;
+        private readonly string settingsFile = Path.Combine((string)program.GetType("ObveRix.Utilities.ApplicationInfo")
+            .GetProperty("ApplicationDataDirectory").GetValue(null), "application.config");
+        private readonly byte[] savedFile;
+        private readonly string savedSettings;
+        private readonly bool savedIsDefaults = ApplicationSettings.IsDefaults;
+
+        public NetworkJobsTests()
+        {
+            Hardware.Root = root;
+            // xunit runs a shadow copy of the program; its native user32 stand-in (AnimateWindow
+            // for the progress popup) is looked up beside that copy.
+            string shadow = Path.GetDirectoryName(program.Location);
+            string build = Path.GetDirectoryName(new Uri(program.CodeBase).LocalPath);
+            if (shadow != build && !File.Exists(Path.Combine(shadow, "libuser32.so")) && File.Exists(Path.Combine(build, "libuser32.so")))
+                File.Copy(Path.Combine(build, "libuser32.so"), Path.Combine(shadow, "libuser32.so"));
+            savedFile = File.Exists(settingsFile) ? File.ReadAllBytes(settingsFile) : null;
+            using (StringWriter writer = new StringWriter())
+            {
+                new System.Xml.Serialization.XmlSerializer(typeof(ApplicationSettings)).Serialize(writer, ApplicationSettings.Default);
+                savedSettings = writer.ToString();
+            }
+        }
+
+        public void Dispose()
+        {
+            Hardware.Root = null;
+            if (savedFile != null)
+                File.WriteAllBytes(settingsFile, savedFile);
+            else if (File.Exists(settingsFile))
+                File.Delete(settingsFile);
+            using (StringReader reader = new StringReader(savedSettings))
+            {
+                object settings = new System.Xml.Serialization.XmlSerializer(typeof(ApplicationSettings)).Deserialize(reader);
+                typeof(ApplicationSettings).GetField("defaultInstance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, settings);
+            }
+            typeof(ApplicationSettings).GetField("isDefaults", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, savedIsDefaults);
+            if (Directory.Exists(root))
+                Directory.Delete(root, true);
+        }
+
+        #region Helpers
+
+        /// <summary>
+        /// Runs a message loop on an STA thread; the step runs every 100 ms until it returns true
+        /// or 20 s pass. Message boxes the step did not open itself are closed and counted.
+        /// </summary>
+        private static int RunUi(Func<Form, bool> step)
+        {
+            int closedBoxes = 0;
+            bool running = true;
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                Form host = new Form { ShowInTaskbar = false };
+                DateTime deadline = DateTime.Now.AddSeconds(20);
+                bool busy = false;
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                // Mono does not tick a timer again while its handler runs, so message boxes a step
+                // opens are closed from a watcher thread.
+                Thread watcher = new Thread(() =>
+                {
+                    while (running)
+                    {
+                        Thread.Sleep(200);
+                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray())
+                        {
+                            Interlocked.Increment(ref closedBoxes);
+                            box.BeginInvoke(new Action(box.Close));
+                            Thread.Sleep(200);
+                        }
+                    }
+                }) { IsBackground = true };
+                watcher.Start();
+                timer.Tick += (o, e) =>
+                {
+                    // On .NET a modal box's loop ticks the timer again while the step that opened it runs.
+                    if (busy)
+                        return;
+                    busy = true;
+                    try
+                    {
+                        if (step(host) || DateTime.Now > deadline)
+                        {
+                            timer.Stop();
+                            host.Close();
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                        timer.Stop();
+                        host.Close();
+                    }
+                    busy = false;
+                };
+                host.Load += (o, e) => timer.Start();
+                Application.ThreadException += (o, e) => error = e.Exception;
+                Application.Run(host);
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            running = false;
+            if (error != null)
+                throw new Exception("UI step failed", error);
+            return closedBoxes;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private static void Click(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// A driver card download (application identification, identification, download date).
+        /// </summary>
+        private static byte[] DriverCard(string cardNumber, string surname, string firstNames)
+        {
+            Func<int, byte[], byte[]> block = (id, data) => new byte[] { (byte)(id >> 8), (byte)id, 0, (byte)(data.Length >> 8), (byte)data.Length }.Concat(data).ToArray();
+            Func<string, byte[]> name = text => new byte[] { 1 }.Concat(Encoding.ASCII.GetBytes(text.PadRight(35))).ToArray();
+            byte[] identification = new byte[] { 0x0D }.Concat(Encoding.ASCII.GetBytes(cardNumber.PadRight(16))).Concat(new byte[48])
+                .Concat(name(surname)).Concat(name(firstNames)).Concat(new byte[6]).ToArray();
+            return block(0x0501, new byte[] { 1, 0, 1, 0, 0, 0, 0, 0, 0, 0 })
+                .Concat(block(0x0520, identification))
+                .Concat(block(0x050E, new byte[] { 0x5F, 0x5E, 0x10, 0x00 })).ToArray();
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Issue 10 job 4: a networked device's panel takes delivery of the file waiting in the
+        /// unit's outbox and archives it under the card holder; the outbox is emptied.
+        /// </summary>
+        [Fact]
+        public void NetworkedDeviceFileIsDeliveredAndArchived()
+        {
+            string unit = Path.Combine(root, Hardware.Networked, IPAddress.Loopback.ToString());
+            Directory.CreateDirectory(Path.Combine(unit, "outbox"));
+            File.WriteAllText(Path.Combine(unit, "identity.txt"), "Type=DigiTAG\nSerialNumber=89000001\nFirmware=1.0.0.0\n");
+            File.WriteAllBytes(Path.Combine(unit, "outbox", "C_net.ddd"), DriverCard("DRV0000012345600", "Okafor", "Chidi"));
+            string archive = Path.Combine(root, "archive");
+            ApplicationSettings.Default.ArchiveFolder = archive;
+            ApplicationSettings.Default.ArchiveFolderHierarchy = true;
+            ApplicationSettings.Default.UploadTodigiCentral = false;
+
+            NetworkedDevice device = null;
+            NetworkedDeviceConnectionEventHandler connected = (s, e) => device = e.NetworkedDevice;
+            DeviceManager.NetworkedDevices.NetworkedDeviceConnected += connected;
+            WizardNetworkedDevice panel = null;
+            try
+            {
+                DeviceManager.NetworkedDevices.AddConnection(IPAddress.Loopback);
+                RunUi(host =>
+                {
+                    if (panel == null && device != null)
+                    {
+                        panel = new WizardNetworkedDevice(device);
+                        host.Controls.Add(panel);
+                    }
+                    if (!Directory.Exists(archive) || Directory.GetFiles(archive, "*.ddd", SearchOption.AllDirectories).Length == 0)
+                        return false;
+                    panel.Close();
+                    return true;
+                });
+            }
+            finally
+            {
+                DeviceManager.NetworkedDevices.NetworkedDeviceConnected -= connected;
+                DeviceManager.NetworkedDevices.RemoveConnection(IPAddress.Loopback);
+            }
+
+            Assert.NotNull(device);
+            Assert.Equal("89000001", device.SerialNumber);
+            string archived = Directory.GetFiles(archive, "*.ddd", SearchOption.AllDirectories).Single();
+            Assert.Equal(Path.Combine(archive, "DriverCard", "Okafor Chidi"), Path.GetDirectoryName(archived));
+            Assert.Empty(Directory.GetFiles(Path.Combine(unit, "outbox")));
+        }
+
+        /// <summary>
+        /// Issue 10 job 7: OK in Options saves the archive settings and the networked devices to
+        /// application.config, and the next start reads them back; an address that does not
+        /// parse is not added.
+        /// </summary>
+        [Fact]
+        public void OptionsOkSavesSettingsThatTheNextStartReads()
+        {
+            string archive = Path.Combine(root, "archive");
+            Directory.CreateDirectory(archive);
+            RunUi(host =>
+            {
+                using (Options options = new Options())
+                {
+                    options.Show(host);
+                    Field<TextBox>(options, "textBoxArchiveFolder").Text = archive;
+                    Field<CheckBox>(options, "checkBoxFolderHierarchy").Checked = false;
+                    Field<Control>(options, "textBoxIPAddress").Text = "";
+                    Click(options, "buttonAdd_Click");
+                    Field<Control>(options, "textBoxIPAddress").Text = "192.0.2.7";
+                    Field<TextBox>(options, "textBoxComment").Text = "depot";
+                    Click(options, "buttonAdd_Click");
+                    Click(options, "buttonOK_Click");
+                    Assert.Equal(DialogResult.OK, options.DialogResult);
+                }
+                return true;
+            });
+
+            ApplicationSettings.Default.ArchiveFolder = "changed";
+            ApplicationSettings.LoadSettings();
+
+            Assert.Equal(archive, ApplicationSettings.Default.ArchiveFolder);
+            Assert.False(ApplicationSettings.Default.ArchiveFolderHierarchy);
+            NetworkedDevice saved = ApplicationSettings.Default.NetworkedDevices.Single();
+            Assert.Equal("192.0.2.7", saved.IPAddress);
+            Assert.Equal("depot", saved.Comment);
+            Assert.False(ApplicationSettings.IsDefaults);
+        }
+
+        /// <summary>
+        /// Issue 8 job 3: turning the upload on is refused with a warning while no device has
+        /// been used, and saved once a device has been used.
+        /// </summary>
+        [Fact]
+        public void digiCentralUploadIsRefusedWithoutARecentlyUsedDevice()
+        {
+            ApplicationSettings.Default.UploadTodigiCentral = false;
+            ApplicationSettings.Default.ClearRecentlyUsedDevice();
+            DialogResult refused = DialogResult.None, accepted = DialogResult.None;
+
+            int warnings = RunUi(host =>
+            {
+                using (digiCentralSettings settings = new digiCentralSettings())
+                {
+                    settings.Show(host);
+                    Field<CheckBox>(settings, "checkBoxdigiCentral").Checked = true;
+                    Field<TextBox>(settings, "textBoxHostName").Text = "localhost";
+                    Click(settings, "buttonOK_Click");
+                    refused = settings.DialogResult;
+                    Assert.False(ApplicationSettings.Default.UploadTodigiCentral);
+
+                    // As the home screen does when a device connects.
+                    ApplicationSettings.Default.SetRecentlyUsedDevice("89000002");
+                    Click(settings, "buttonOK_Click");
+                    accepted = settings.DialogResult;
+                }
+                return true;
+            });
+
+            Assert.Equal(1, warnings);
+            Assert.NotEqual(DialogResult.OK, refused);
+            Assert.Equal(DialogResult.OK, accepted);
+            Assert.True(ApplicationSettings.Default.UploadTodigiCentral);
+            Assert.Equal("localhost", ApplicationSettings.Default.digiCentralHostName);
+        }
+
+        /// <summary>
+        /// Issue 8 job 3: the upgrade prompt (the SoftwareUpgrade fallback form) answers Download,
+        /// Remind and Don't ask again from its buttons, and closing it counts as Remind.
+        /// </summary>
+        [Fact]
+        public void UpgradePromptAnswersFollowTheButtons()
+        {
+            var answers = new System.Collections.Generic.List<string>();
+            foreach (string button in new[] { "buttonDownload", "buttonRemind", "buttonDoNotAskAgain", null })
+            {
+                RunUi(host =>
+                {
+                    // ApplicationUpgradeBox and SoftwareUpgrade are internal to the program.
+                    object box = Activator.CreateInstance(program.GetType("ObveRix.Utilities.ApplicationUpgradeBox"),
+                        host, "digiConnect 9.01 is available.", "Upgrade");
+                    Form form = Field<Form>(box, "messageBox");
+                    form.Shown += (o, e) => form.BeginInvoke(new Action(() =>
+                    {
+                        if (button == null)
+                            form.Close();
+                        else
+                            Field<Button>(form, button).PerformClick();
+                    }));
+                    answers.Add(box.GetType().GetMethod("Show").Invoke(box, null).ToString());
+                    return true;
+                });
+            }
+
+            Assert.Equal(new[] { "Download", "Remind", "DoNotAskAgain", "Remind" }, answers);
+        }
+    }
+}
