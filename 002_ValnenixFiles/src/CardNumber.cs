@@ -5,7 +5,7 @@ namespace Valnenix.Files
 {
     /// <summary>
     /// Card number (16 IA5 characters). On a workshop, control or company card the first 13 are
-    /// the owner identification.
+    /// the owner identification; on a driver card the first 14 are the driver identification.
     /// </summary>
     public class CardNumber
     {
@@ -23,10 +23,10 @@ namespace Valnenix.Files
         {
         }
 
-        internal CardNumber(byte[] data, int offset)
+        internal CardNumber(byte[] data, int offset, int ownerLength = 13)
         {
             this.number = ByteArray.ToIA5String(data, offset, 16).TrimEnd();
-            this.ownerIdentification = ByteArray.ToIA5String(data, offset, 13).TrimEnd();
+            this.ownerIdentification = ByteArray.ToIA5String(data, offset, ownerLength).TrimEnd();
         }
 
         /// <summary>

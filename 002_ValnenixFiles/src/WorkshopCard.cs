@@ -259,6 +259,17 @@ namespace Valnenix.Files
         /// </summary>
         public string GetFilename(DateTime downloadDate, int namingConvention)
         {
+            return GetFilename(downloadDate, namingConvention, this.CardHolderFirstNames, this.CardHolderSurname,
+                this.CardNumber, this.WorkshopCardIdentification.cardIssuingMemberState);
+        }
+
+        /// <summary>
+        /// The naming conventions for any card, from the parts of its identification. Driver
+        /// cards are named by the same rules.
+        /// </summary>
+        internal static string GetFilename(DateTime downloadDate, int namingConvention, string cardHolderFirstNames,
+            string cardHolderSurname, CardNumber cardNumber, byte cardIssuingMemberState)
+        {
             List<String> infos = new List<string>();
 
             switch (namingConvention)
@@ -269,9 +280,9 @@ namespace Valnenix.Files
                     infos.Add(downloadDate.ToString("HHmm"));
                     // This throws when the first names are empty. It also throws when they are
                     // null, which is the value returned when there is no identification.
-                    infos.Add(this.CardHolderFirstNames.Substring(0, 1));
-                    infos.Add(this.CardHolderSurname.TrimEnd());
-                    infos.Add(this.CardNumber.ToString());
+                    infos.Add(cardHolderFirstNames.Substring(0, 1));
+                    infos.Add(cardHolderSurname.TrimEnd());
+                    infos.Add(cardNumber.ToString());
 
                     // Parts are joined with '_', e.g. C_20240105_0930_J_Smith_<card number>.ddd.
                     return String.Join("_", infos.ToArray()) + ".ddd";
@@ -279,16 +290,16 @@ namespace Valnenix.Files
                 case 1:
                     // The nation code is padded with '_' to at least 3 characters, and the parts
                     // are joined with no separator.
-                    infos.Add(NationAlpha.GetNationAlpha(this.WorkshopCardIdentification.cardIssuingMemberState).PadRight(3, '_'));
-                    infos.Add(this.CardNumber.ownerIdentification);
+                    infos.Add(NationAlpha.GetNationAlpha(cardIssuingMemberState).PadRight(3, '_'));
+                    infos.Add(cardNumber.ownerIdentification);
                     infos.Add(downloadDate.ToString("yyMMddHHmm"));
 
                     return String.Join("", infos.ToArray()) + ".c1b";
 
                 case 2:
                     infos.Add("C");
-                    infos.Add(this.CardNumber.ToString());
-                    infos.Add(NationAlpha.GetNationAlpha(this.WorkshopCardIdentification.cardIssuingMemberState));
+                    infos.Add(cardNumber.ToString());
+                    infos.Add(NationAlpha.GetNationAlpha(cardIssuingMemberState));
                     // The date and time part already contains '_', so the name has one more
                     // separator than it has parts.
                     infos.Add(downloadDate.ToString("yyyyMMdd_HHmm"));

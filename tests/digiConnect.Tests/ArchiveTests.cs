@@ -21,6 +21,7 @@ namespace digiConnect.Tests
         private readonly string folder = ApplicationSettings.Default.ArchiveFolder;
         private readonly ArchiveOptions option = ApplicationSettings.Default.ArchiveOption;
         private readonly bool hierarchy = ApplicationSettings.Default.ArchiveFolderHierarchy;
+        private readonly int namingConvention = ApplicationSettings.Default.NamingConvention;
 
         public ArchiveTests()
         {
@@ -33,6 +34,7 @@ namespace digiConnect.Tests
             ApplicationSettings.Default.ArchiveFolder = folder;
             ApplicationSettings.Default.ArchiveOption = option;
             ApplicationSettings.Default.ArchiveFolderHierarchy = hierarchy;
+            ApplicationSettings.Default.NamingConvention = namingConvention;
             Directory.Delete(root, true);
         }
 
@@ -57,9 +59,11 @@ namespace digiConnect.Tests
             string files = Path.Combine(root, Hardware.Devices, "10000088", "files");
             Directory.CreateDirectory(files);
             File.WriteAllBytes(Path.Combine(files, "anna.ddd"), DriverCard("DRV0000012345600", "Smith", "Anna"));
+            File.WriteAllBytes(Path.Combine(files, "anna.dca"), new byte[] { 7, 7 });
             ApplicationSettings.Default.ArchiveFolder = Path.Combine(root, "archive");
             ApplicationSettings.Default.ArchiveOption = ArchiveOptions.Automatic;
             ApplicationSettings.Default.ArchiveFolderHierarchy = false;
+            ApplicationSettings.Default.NamingConvention = 2;
 
             Device device = null;
             DeviceConnectionEventHandler handler = (s, e) => { if (e.Device.Identity.SerialNumber == "10000088") device = e.Device; };
@@ -71,7 +75,9 @@ namespace digiConnect.Tests
 
             using (new WizardDevice(device)) { }
 
-            Assert.Single(Directory.GetFiles(ApplicationSettings.Default.ArchiveFolder, "C_*_A_Smith*.ddd"));
+            // Named by the Options naming convention, with the driver card analysis beside it.
+            Assert.Equal(new[] { ".dca", ".tgd" }, Directory.GetFiles(ApplicationSettings.Default.ArchiveFolder, "C_DRV0000012345600_*")
+                .Select(Path.GetExtension).OrderBy(e => e).ToArray());
             Assert.Equal(Status.Archived, device.DirectoryList.Single().Status & Status.Archived);
         }
     }

@@ -144,9 +144,9 @@ namespace digiConnect.Tests
                 Properties.ApplicationSettings.Default.NamingConvention = namingConvention;
             }
 
-            Assert.Equal(new[] { "C_20251212_0605_M_Jones.dca", "C_20251212_0605_M_Jones.ddd", "V_20251212_1745_AB12 CDE.ddd" },
+            Assert.Equal(new[] { "C_20251212_0605_M_Jones_DB12345678901200.dca", "C_20251212_0605_M_Jones_DB12345678901200.ddd", "V_20251212_1745_AB12 CDE.ddd" },
                 Directory.GetFiles(archive).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToArray());
-            Assert.Equal(card, File.ReadAllBytes(Path.Combine(archive, "C_20251212_0605_M_Jones.ddd")));
+            Assert.Equal(card, File.ReadAllBytes(Path.Combine(archive, "C_20251212_0605_M_Jones_DB12345678901200.ddd")));
             device.DirectoryList.Refresh();
             Assert.All(device.DirectoryList, i => Assert.Equal(Status.Archived, i.Status & Status.Archived));
         }

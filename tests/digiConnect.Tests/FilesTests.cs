@@ -117,13 +117,19 @@ namespace digiConnect.Tests
         }
 
         [Fact]
-        public void DriverCardGivesTheHolderName()
+        public void DriverCardGivesTheHolderNameAndFileNames()
         {
             var file = Open(DriverCardFile());
+            var downloadDate = new DateTime(2024, 1, 5, 9, 30, 0);
 
             Assert.Equal(Types.DriverCard, file.Type);
             Assert.Equal("Jones", file.DriverCard.CardHolderSurname.TrimEnd());
             Assert.Equal("Mary Ann", file.DriverCard.CardHolderFirstNames.TrimEnd());
+            // The owner identification of a driver card is its 14 character driver identification.
+            Assert.Equal("C_20240105_0930_M_Jones_DB12345678901200.ddd", file.DriverCard.GetFilename(downloadDate, 0));
+            Assert.Equal("UK_DB123456789012" + "2401050930.c1b", file.DriverCard.GetFilename(downloadDate, 1));
+            Assert.Equal("C_DB12345678901200_UK_20240105_0930.tgd", file.DriverCard.GetFilename(downloadDate, 2));
+            Assert.Null(file.DriverCard.GetFilename(downloadDate, 3));
         }
 
         [Fact]

@@ -167,7 +167,7 @@ namespace digiConnect.Tests
             Assert.True(Archive.WriteFile(new DateTime(2026, 3, 4, 5, 6, 0), card));
             reader.WriteTachographCardDownloadDate();
 
-            Assert.True(File.Exists(Path.Combine(archive, "DriverCard", "Jones Bob", "C_20260304_0506_B_Jones.ddd")));
+            Assert.True(File.Exists(Path.Combine(archive, "DriverCard", "Jones Bob", "C_20260304_0506_B_Jones_DRV0000012345600.ddd")));
             byte[] written = File.ReadAllBytes(cardFile);
             uint date = (uint)(written[written.Length - 4] << 24 | written[written.Length - 3] << 16 | written[written.Length - 2] << 8 | written[written.Length - 1]);
             Assert.InRange(new DateTime(1970, 1, 1).AddSeconds(date), DateTime.UtcNow.AddMinutes(-2), DateTime.UtcNow.AddMinutes(1));

@@ -14,9 +14,10 @@ namespace digiConnect
     {
         /// <summary>
         /// Writes the file into the archive folder, replacing a file of the same name. Contents
-        /// that are not a tachograph file are refused with false; a failing write throws.
+        /// that are not a tachograph file are refused with false; a failing write throws. A driver
+        /// card analysis, when given, goes beside the file with the same name and a .dca extension.
         /// </summary>
-        public static bool WriteFile(DateTime downloadDate, byte[] data)
+        public static bool WriteFile(DateTime downloadDate, byte[] data, byte[] analysis = null)
         {
             TachographFile file = Open(data);
             if (file.Type == Valnenix.Files.Types.Unknown)
@@ -31,7 +32,12 @@ namespace digiConnect
             }
 
             Directory.CreateDirectory(folder);
-            File.WriteAllBytes(Path.Combine(folder, GetFilename(file, downloadDate)), data);
+            string filename = Path.Combine(folder, GetFilename(file, downloadDate));
+            File.WriteAllBytes(filename, data);
+            if (analysis != null)
+            {
+                File.WriteAllBytes(Path.ChangeExtension(filename, ".dca"), analysis);
+            }
             return true;
         }
 
@@ -68,10 +74,9 @@ namespace digiConnect
         }
 
         /// <summary>
-        /// Workshop cards are named by WorkshopCard.GetFilename. Driver cards and vehicle units
-        /// follow its first convention with what they hold: C_date_time_initial_surname.ddd and
-        /// V_date_time_registration.ddd. A convention a file type has no rule for gives the first
-        /// convention.
+        /// Workshop and driver cards are named by their GetFilename. Vehicle units follow the first
+        /// convention's form with their registration: V_date_time_registration.ddd. A convention a
+        /// file type has no rule for gives the first convention.
         /// </summary>
         private static string GetFilename(TachographFile file, DateTime downloadDate)
         {
@@ -81,11 +86,10 @@ namespace digiConnect
             switch (file.Type)
             {
                 case Valnenix.Files.Types.WorkshopCard:
-                    return file.WorkshopCard.GetFilename(downloadDate, namingConvention) ?? file.WorkshopCard.GetFilename(downloadDate, 0);
+                    return Clean(file.WorkshopCard.GetFilename(downloadDate, namingConvention) ?? file.WorkshopCard.GetFilename(downloadDate, 0));
 
                 case Valnenix.Files.Types.DriverCard:
-                    string firstNames = (file.DriverCard.CardHolderFirstNames ?? "").Trim();
-                    return Clean(string.Join("_", "C", date, firstNames.Length > 0 ? firstNames.Substring(0, 1) : "", (file.DriverCard.CardHolderSurname ?? "").TrimEnd())) + ".ddd";
+                    return Clean(file.DriverCard.GetFilename(downloadDate, namingConvention) ?? file.DriverCard.GetFilename(downloadDate, 0));
 
                 case Valnenix.Files.Types.VehicleUnit:
                     return Clean(string.Join("_", "V", date, (file.VehicleUnit.VehicleRegistrationNumber ?? "").Trim())) + ".ddd";
