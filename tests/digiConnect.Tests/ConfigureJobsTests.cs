@@ -165,6 +165,51 @@ namespace digiConnect.Tests
             }
         }
 
+        /// <summary>
+        /// West of Greenwich the time zone is a negative count of half hours held in a byte: the
+        /// digifob page and the clock synchronisation both store it as a signed byte, and the
+        /// pages select it again when it is read back.
+        /// </summary>
+        [Fact]
+        public void NegativeTimeOffsetsAreStoredAsSignedHalfHours()
+        {
+            using (Form form = new Form())
+            {
+                Configuredigifob page = new Configuredigifob();
+                form.Controls.Add(page);
+                ComboBox offsets = Field<ComboBox>(page, "comboTimeOffset");
+                Assert.Equal("+14:00", offsets.GetItemText(offsets.Items[offsets.Items.Count - 1]));
+                offsets.SelectedIndex = offsets.FindStringExact("-01:00");
+                Assert.Equal(254, page.LocalTimeOffset);
+                offsets.SelectedIndex = 0;
+                page.LocalTimeOffset = 254;
+                Assert.Equal("-01:00", offsets.Text);
+            }
+
+            Device device = Connect("20000007", "Type=digivu3\nFirmware=3.4.0.0\nFeatures=TimeZone,AutoDisplayMode\n");
+            string tz = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "America/Bogota");
+            TimeZoneInfo.ClearCachedData();
+            try
+            {
+                using (Configure configure = new Configure(device, null))
+                {
+                    ConfigureOptions options = Field<ConfigureOptions>(configure, "configureOptions");
+                    Field<CheckBox>(options, "checkBoxLocalTimeOffset").Checked = true;
+                    Call(options, "buttonSynchroniseClock_Click", null, EventArgs.Empty);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", tz);
+                TimeZoneInfo.ClearCachedData();
+            }
+            using (Configure configure = new Configure(device, null))
+            {
+                Assert.Equal(246, Field<ConfigureOptions>(configure, "configureOptions").TimeZone);
+            }
+        }
+
         [Fact]
         public void VehicleUnitDownloadOptionsSetOnTheirPagesRoundTripThroughTheDevice()
         {

@@ -743,15 +743,15 @@ namespace digiConnect {
 							// The time zone is counted in half-hour units. For example, UTC+1 (60
 							// minutes) is 2, and UTC+5:30 (330 minutes) is 11. Only the base
 							// offset is used, and daylight saving is a separate flag. A negative
-							// offset does not fit in an unsigned byte.
-							x.TimeZone = (byte)(e.SetLocalTimeOffset ? TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes / 30d : 0d);
+							// offset is stored as a signed byte (UTC-5 is -10, 246).
+							x.TimeZone = (byte)(sbyte)(e.SetLocalTimeOffset ? TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes / 30d : 0d);
 							x.DaylightSaving = (Bit)(e.SetLocalTimeOffset ? TimeZoneInfo.Local.SupportsDaylightSavingTime : false);
 							Device.DeviceConfiguration = x;
 							break;
 						}
 					case DeviceTypes.digipostpro2: {
 							digipostpro2Configuration newConfiguration = (digipostpro2Configuration)Device.DeviceConfiguration;
-							newConfiguration.TimeZone = (byte)(e.SetLocalTimeOffset ? TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes / 30d : 0d);
+							newConfiguration.TimeZone = (byte)(sbyte)(e.SetLocalTimeOffset ? TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes / 30d : 0d);
 							newConfiguration.DaylightSaving = e.SetLocalTimeOffset ? TimeZoneInfo.Local.SupportsDaylightSavingTime : false;
 							Device.DeviceConfiguration = newConfiguration;
 							break;

@@ -314,13 +314,13 @@ namespace digiConnect
         }
 
         /// <summary>
-        /// Only DigiTAG changes the layout; any other type leaves it untouched, and nothing here
-        /// restores a layout already reduced for DigiTAG. Only the header labels, the ignition row
+        /// Only digidls changes the layout; any other type leaves it untouched, and nothing here
+        /// restores a layout already reduced for digidls. Only the header labels, the ignition row
         /// (D5) and the supply-voltage row stay visible.
         /// </summary>
         public void SetDeviceType(DeviceTypes deviceType)
         {
-            if (deviceType == DeviceTypes.DigiTAG)
+            if (deviceType == DeviceTypes.digidls)
             {
                 foreach (Control control in this.tableLayoutPanelInputs.Controls)
                 {

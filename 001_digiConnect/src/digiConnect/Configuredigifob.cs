@@ -17,8 +17,7 @@ namespace digiConnect
         {
             InitializeComponent();
 
-            // The offsets run from -14:00 to +12:30 in 30-minute steps. The loop exits once the
-            // value reaches 13:00, so +13:00 itself is never added.
+            // The offsets run from -14:00 to +14:00 in 30-minute steps.
             BindingList<KeyValuePair<int, string>> offsets = new BindingList<KeyValuePair<int, string>>();
             TimeSpan value = new TimeSpan(-14, 0, 0);
             do
@@ -31,7 +30,7 @@ namespace digiConnect
                 // gives 25.
                 offsets.Add(new KeyValuePair<int, string>((int)(value.TotalMinutes / 30), text));
                 value += new TimeSpan(0, 30, 0);
-            } while (value.TotalHours < 13);
+            } while (value.TotalHours <= 14);
             comboTimeOffset.DataSource = offsets;
             comboTimeOffset.ValueMember = "Key";
             comboTimeOffset.DisplayMember = "Value";
@@ -74,14 +73,14 @@ namespace digiConnect
         {
             get
             {
-                // The selected key is converted to a byte, so only non-negative keys fit.
-                return Convert.ToByte(comboTimeOffset.SelectedValue);
+                // The selected key is stored as a signed byte, so -01:00 (-2) gives 254.
+                return (byte)Convert.ToSByte(comboTimeOffset.SelectedValue);
             }
             set
             {
-                // The byte is widened to int because the keys are boxed ints, and a boxed byte
-                // would not match any item.
-                comboTimeOffset.SelectedValue = (int)value;
+                // The byte is read as a signed byte and widened to int because the keys are boxed
+                // ints, and a boxed byte would not match any item.
+                comboTimeOffset.SelectedValue = (int)(sbyte)value;
             }
         }
 

@@ -420,7 +420,7 @@ namespace digiConnect
             switch (wifi.Encryption)
             {
                 case Encryption.WEP64:
-                    comboBoxSecurityMode.SelectedIndex =
+                    comboBoxSecurityMode.SelectedIndex = 0;
                     comboBoxEncryption.SelectedIndex = 0;
                     if (wifi.PassphraseFormat == PassphraseFormat.Passphrase)
                     {
