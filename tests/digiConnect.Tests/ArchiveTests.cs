@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using HardwareStandIn;
@@ -22,6 +23,7 @@ namespace digiConnect.Tests
         private readonly ArchiveOptions option = ApplicationSettings.Default.ArchiveOption;
         private readonly bool hierarchy = ApplicationSettings.Default.ArchiveFolderHierarchy;
         private readonly int namingConvention = ApplicationSettings.Default.NamingConvention;
+        private readonly bool upload = ApplicationSettings.Default.UploadTodigiCentral;
 
         public ArchiveTests()
         {
@@ -35,6 +37,7 @@ namespace digiConnect.Tests
             ApplicationSettings.Default.ArchiveOption = option;
             ApplicationSettings.Default.ArchiveFolderHierarchy = hierarchy;
             ApplicationSettings.Default.NamingConvention = namingConvention;
+            ApplicationSettings.Default.UploadTodigiCentral = upload;
             Directory.Delete(root, true);
         }
 
@@ -53,6 +56,21 @@ namespace digiConnect.Tests
                 .Concat(block(0x050E, 0, new byte[] { 0x65, 0x53, 0xF1, 0x00 })).ToArray();
         }
 
+        /// <summary>
+        /// Plugs in a digivu with file storage and returns it once the library reports it.
+        /// </summary>
+        private Device Connect(string serial)
+        {
+            Device device = null;
+            DeviceConnectionEventHandler handler = (s, e) => { if (e.Device.Identity.SerialNumber == serial) device = e.Device; };
+            DeviceManager.Devices.DeviceConnected += handler;
+            File.WriteAllText(Path.Combine(root, Hardware.Devices, serial, "identity.txt"), "Type=digivu\nFeatures=FileStorage\n");
+            SpinWait.SpinUntil(() => device != null, 5000);
+            DeviceManager.Devices.DeviceConnected -= handler;
+            Assert.NotNull(device);
+            return device;
+        }
+
         [Fact]
         public void AutomaticArchivesConnectedDevicesNewFiles()
         {
@@ -65,20 +83,40 @@ namespace digiConnect.Tests
             ApplicationSettings.Default.ArchiveFolderHierarchy = false;
             ApplicationSettings.Default.NamingConvention = 2;
 
-            Device device = null;
-            DeviceConnectionEventHandler handler = (s, e) => { if (e.Device.Identity.SerialNumber == "10000088") device = e.Device; };
-            DeviceManager.Devices.DeviceConnected += handler;
-            File.WriteAllText(Path.Combine(root, Hardware.Devices, "10000088", "identity.txt"), "Type=digivu\nFeatures=FileStorage\n");
-            SpinWait.SpinUntil(() => device != null, 5000);
-            DeviceManager.Devices.DeviceConnected -= handler;
-            Assert.NotNull(device);
-
+            Device device = Connect("10000088");
             using (new WizardDevice(device)) { }
 
             // Named by the Options naming convention, with the driver card analysis beside it.
             Assert.Equal(new[] { ".dca", ".tgd" }, Directory.GetFiles(ApplicationSettings.Default.ArchiveFolder, "C_DRV0000012345600_*")
                 .Select(Path.GetExtension).OrderBy(e => e).ToArray());
             Assert.Equal(Status.Archived, device.DirectoryList.Single().Status & Status.Archived);
+        }
+
+        /// <summary>
+        /// With upload on, each file the archive accepts is queued for digiCentral with its bytes;
+        /// a file that is not a tachograph file is neither archived nor queued.
+        /// </summary>
+        [Fact]
+        public void ArchivedFilesAreQueuedFordigiCentralWhenUploadIsOn()
+        {
+            byte[] card = DriverCard("DRV0000012345601", "Jones", "Ben");
+            string files = Path.Combine(root, Hardware.Devices, "10000089", "files");
+            Directory.CreateDirectory(files);
+            File.WriteAllBytes(Path.Combine(files, "ben.ddd"), card);
+            File.WriteAllBytes(Path.Combine(files, "notes.txt"), new byte[] { 1, 2, 3 });
+            ApplicationSettings.Default.ArchiveFolder = Path.Combine(root, "archive");
+            ApplicationSettings.Default.ArchiveOption = ArchiveOptions.Automatic;
+            ApplicationSettings.Default.UploadTodigiCentral = true;
+            // The home screen's transfer control sets the queue folder.
+            new FileTransfer().Dispose();
+            string transfer = (string)typeof(FileTransfer).GetField("folder", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            string[] queued = Directory.GetFiles(transfer);
+
+            using (new WizardDevice(Connect("10000089"))) { }
+
+            string added = Directory.GetFiles(transfer).Except(queued).Single();
+            Assert.Equal(card, File.ReadAllBytes(added));
+            File.Delete(added);
         }
     }
 }

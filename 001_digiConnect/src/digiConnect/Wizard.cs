@@ -1181,7 +1181,7 @@ namespace digiConnect
 
         private Form openMQTTDialog()
         {
-            Form mqttDialog = Application.OpenForms["MQTTDialog"];
+            Form mqttDialog = Application.OpenForms["MqttDialog"];
             if (mqttDialog == null)
             {
                 // The MQTT dialog receives this form's live device dictionary, not a copy, so it

@@ -322,6 +322,7 @@ namespace digiConnect
         /// <summary>
         /// Writes each unarchived file into the archive folder, as View files' archive task does,
         /// and sets its Archived bit on the device. Files that are not tachograph files stay new.
+        /// Each archived file is queued for digiCentral when UploadTodigiCentral is set.
         /// The driver card analysis is archived too when the device has one and DownloadAnalysis is set.
         /// </summary>
         void ArchiveNewFiles()
@@ -332,11 +333,17 @@ namespace digiConnect
                 {
                     foreach (DirectoryListItem item in Device.DirectoryList)
                     {
+                        if ((item.Status & Status.Archived) == Status.Archived)
+                            continue;
                         bool analysis = Properties.ApplicationSettings.Default.DownloadAnalysis && item.Type == Types.DriverCard
                             && (item.Status & Status.DriverCardAnalysisAvailable) == Status.DriverCardAnalysisAvailable;
-                        if ((item.Status & Status.Archived) != Status.Archived &&
-                            Archive.WriteFile((DateTime)item.DownloadDate, Device.DownloadFile(item), analysis ? Device.DownloadAnalysis(item) : null))
+                        byte[] data = Device.DownloadFile(item);
+                        if (Archive.WriteFile((DateTime)item.DownloadDate, data, analysis ? Device.DownloadAnalysis(item) : null))
+                        {
                             Device.FileStatus(item.FileID, item.Status | Status.Archived);
+                            if (Properties.ApplicationSettings.Default.UploadTodigiCentral)
+                                FileTransfer.Add(DateTime.UtcNow, data);
+                        }
                     }
                     Device.DirectoryList.Refresh();
                 }
