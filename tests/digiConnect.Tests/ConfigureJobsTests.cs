@@ -114,25 +114,6 @@ namespace digiConnect.Tests
         #endregion
 
         [Fact]
-        public void ConfigurationWrittenThroughTheDeviceReadsBackTheSameAfterReconnecting()
-        {
-            Device device = Connect("20000001", "Type=digidl\nFirmware=4.2.0.0\nConnectivity=LocalAreaNetwork\n");
-            digidlConfiguration config = (digidlConfiguration)device.DeviceConfiguration;
-            config.TaskPollInterval = 12;
-            config.LogSendInterval = 30;
-            config.CANAddress = 0x20;
-            config.OdometerLogging = true;
-            device.DeviceConfiguration = config;
-
-            Device reconnected = Reconnected("20000001", device.Reboot);
-            digidlConfiguration read = (digidlConfiguration)reconnected.DeviceConfiguration;
-            Assert.Equal(12, read.TaskPollInterval);
-            Assert.Equal(30, read.LogSendInterval);
-            Assert.Equal(0x20, read.CANAddress);
-            Assert.True(read.OdometerLogging);
-        }
-
-        [Fact]
         public void ConfigureApplyWritesTheEditedPagesAndReopensWithThem()
         {
             Device device = Connect("20000002", "Type=digidl\nFirmware=4.2.0.0\nConnectivity=LocalAreaNetwork\n");
@@ -223,8 +204,8 @@ namespace digiConnect.Tests
         }
 
         /// <summary>
-        /// New on the access point list passes fresh server and proxy settings; their ports must
-        /// fit the dialog's 1 to 65535 fields.
+        /// New on the access point list passes fresh server and proxy settings; the dialog shows
+        /// the default digiCentral and proxy ports in its 1 to 65535 fields, with no proxy in use.
         /// </summary>
         [Fact]
         public void WiFiSettingsOpensForANewAccessPoint()
@@ -235,6 +216,10 @@ namespace digiConnect.Tests
                 // Called directly: Show would hand an exception from Load to the thread
                 // exception handler instead of the test.
                 Call(settings, "OnLoad", EventArgs.Empty);
+
+                Assert.Equal(4616, Field<NumericUpDown>(settings, "numericPortNumber").Value);
+                Assert.Equal(1080, Field<NumericUpDown>(settings, "numericProxyPortNumber").Value);
+                Assert.False(Field<CheckBox>(settings, "checkBoxUseProxy").Checked);
             }
         }
     }

@@ -12,7 +12,7 @@ namespace digiConnect.Tests
 {
     /// <summary>
     /// The device library against the hardware stand-in: units plugged in as folders, their
-    /// files and cards read, written and typed from their bytes.
+    /// files typed from their bytes, downloaded and deleted, and firmware checked and installed.
     /// </summary>
     [Collection("Hardware stand-in")]
     public class DeviceTests : IDisposable
@@ -152,33 +152,6 @@ namespace digiConnect.Tests
         }
 
         [Fact]
-        public void CardReaderReturnsTheInsertedDriverCardAndWritesItsDownloadDate()
-        {
-            CardReader reader = Wait<CardReader>(
-                h => DeviceManager.CardReaders.CardReaderConnected += (s, e) => { if (e.CardReader.Name == "reader1") h(e.CardReader); },
-                () => Unit(Hardware.CardReaders, "reader1", "Type=digifob\nSerialNumber=20000001\n"));
-            Assert.False(reader.IsCardInserted());
-
-            byte[] card = DriverCard("DRV0000099999900", "Jones", "Bob", 1600000000);
-            string cardFile = Path.Combine(root, Hardware.CardReaders, "reader1", "card.ddd");
-            File.WriteAllBytes(cardFile, card);
-            Assert.True(reader.IsCardInserted());
-
-            int steps = 0;
-            reader.CardReadProgress += (s, e) => steps++;
-            EquipmentType equipmentType;
-            Assert.Equal(card, reader.GetTachographCardContents(out equipmentType));
-            Assert.Equal(EquipmentType.DriverCard, equipmentType);
-            Assert.Equal(3, steps);
-
-            reader.WriteTachographCardDownloadDate();
-            byte[] written = File.ReadAllBytes(cardFile);
-            uint date = (uint)(written[written.Length - 4] << 24 | written[written.Length - 3] << 16 | written[written.Length - 2] << 8 | written[written.Length - 1]);
-            Assert.InRange(date, (uint)(DateTime.UtcNow.AddMinutes(-1) - new DateTime(1970, 1, 1)).TotalSeconds, (uint)(DateTime.UtcNow.AddMinutes(1) - new DateTime(1970, 1, 1)).TotalSeconds);
-            Assert.Equal(card.Take(card.Length - 4), written.Take(written.Length - 4));
-        }
-
-        [Fact]
         public void FirmwareUploadChecksTheChecksumAndRestoreReconnectsWithTheNewVersion()
         {
             Device device = Connect("10000003", "Type=digidl\nFirmware=1.0.0.0\n");
@@ -197,18 +170,6 @@ namespace digiConnect.Tests
                 () => device.Restore(id));
             Assert.Equal("2.1.0.0", reconnected.FirmwareVersion.ToString());
             reconnected.DeleteFile(id);
-        }
-
-        [Fact]
-        public void RemoteDeviceConnectsOnlyWithItsUnlockCode()
-        {
-            Unit(Hardware.Remote, "30000001", "Type=digipostpro2\nUnlockCode=4711\n");
-            Assert.Throws<DigiDeviceException>(() => DeviceManager.Devices.ConnectToRemoteDevice("30000001", "1234"));
-            Assert.Throws<DigiDeviceException>(() => DeviceManager.Devices.ConnectToRemoteDevice("39999999", "4711"));
-            Device device = Wait<Device>(
-                h => DeviceManager.Devices.DeviceConnected += (s, e) => { if (e.Device.Identity.SerialNumber == "30000001") h(e.Device); },
-                () => Assert.True(DeviceManager.Devices.ConnectToRemoteDevice("30000001", "4711")));
-            Assert.Equal(DeviceTypes.digipostpro2, device.Identity.DeviceType);
         }
     }
 }

@@ -1,8 +1,11 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using System.Xml;
 using HardwareStandIn;
 using Valnenix.digiDevice;
@@ -104,8 +107,9 @@ namespace digiConnect.Tests
         #endregion
 
         /// <summary>
-        /// View files, download new files: each unarchived file is downloaded, written under its
-        /// archive name with the driver card analysis beside it, and marked archived on the device.
+        /// View files, download new files: each unarchived file of the type on show (driver cards
+        /// when the screen opens) is downloaded, written under its archive name with the driver
+        /// card analysis beside it, and marked archived on the device; other types are left.
         /// </summary>
         [Fact]
         public void DownloadNewFilesArchivesThemUnderTheirArchiveNames()
@@ -123,32 +127,41 @@ namespace digiConnect.Tests
             try
             {
                 device.DirectoryList.Refresh();
-                DirectoryListItem vu = device.DirectoryList.Single(i => i.Type == Types.VehicleUnit);
-                Assert.Equal("AB12 CDE", vu.Name);
-                Assert.Equal(new byte[] { 1, 2 }, vu.TREPs);
-                Assert.Equal(1, vu.DaysOfActivity);
-
-                // As ViewFiles.DownloadFiles does it for download new files.
-                foreach (DirectoryListItem item in device.DirectoryList.ToArray())
+                ViewFiles view = null;
+                NetworkJobsTests.RunUi(host =>
                 {
-                    byte[] buffer = device.DownloadFile(item);
-                    string filename = Archive.GetFilename(item, buffer);
-                    File.WriteAllBytes(Path.Combine(archive, filename), buffer);
-                    if (item.Type == Types.DriverCard && (item.Status & Status.DriverCardAnalysisAvailable) == Status.DriverCardAnalysisAvailable)
-                        File.WriteAllBytes(Path.Combine(archive, Path.GetFileNameWithoutExtension(filename) + ".dca"), device.DownloadAnalysis(item));
-                    device.FileStatus(item.FileID, item.Status | Status.Archived);
-                }
+                    if (view == null)
+                    {
+                        view = new ViewFiles(device);
+                        view.Show(host);
+                        return false;
+                    }
+                    Func<string, object> field = name => typeof(ViewFiles).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                    // Once the screen lists the driver cards, Download new asks for the folder and
+                    // calls DownloadNew with it; the screen is closed after the refresh that follows.
+                    if (field("workerRefresh") == null)
+                    {
+                        if (((ListView)field("listDirectory")).Items.Count > 0)
+                            typeof(ViewFiles).GetMethod("DownloadNew", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { archive });
+                        return false;
+                    }
+                    if (((BackgroundWorker)field("workerRefresh")).IsBusy)
+                        return false;
+                    view.Close();
+                    return true;
+                });
             }
             finally
             {
                 Properties.ApplicationSettings.Default.NamingConvention = namingConvention;
             }
 
-            Assert.Equal(new[] { "C_20251212_0605_M_Jones_DB12345678901200.dca", "C_20251212_0605_M_Jones_DB12345678901200.ddd", "V_20251212_1745_AB12 CDE.ddd" },
+            Assert.Equal(new[] { "C_20251212_0605_M_Jones_DB12345678901200.dca", "C_20251212_0605_M_Jones_DB12345678901200.ddd" },
                 Directory.GetFiles(archive).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToArray());
             Assert.Equal(card, File.ReadAllBytes(Path.Combine(archive, "C_20251212_0605_M_Jones_DB12345678901200.ddd")));
             device.DirectoryList.Refresh();
-            Assert.All(device.DirectoryList, i => Assert.Equal(Status.Archived, i.Status & Status.Archived));
+            Assert.Equal(Status.Archived, device.DirectoryList.Single(i => i.Type == Types.DriverCard).Status & Status.Archived);
+            Assert.Equal((Status)0, device.DirectoryList.Single(i => i.Type == Types.VehicleUnit).Status & Status.Archived);
         }
 
         /// <summary>

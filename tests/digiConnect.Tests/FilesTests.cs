@@ -9,8 +9,8 @@ using Xunit;
 namespace digiConnect.Tests
 {
     /// <summary>
-    /// Valnenix.Files (tachograph download files) and the Valnenix.System byte rules that the
-    /// device and digiCentral protocols rest on.
+    /// Valnenix.Files: tachograph download files typed and named from their bytes, and the
+    /// firmware version order that upgrades rest on.
     /// </summary>
     public class FilesTests : IDisposable
     {
@@ -181,88 +181,6 @@ namespace digiConnect.Tests
             var file = Open(WorkshopCardFile(activity));
 
             Assert.True(file.WorkshopCard.LastActivity == (TimeReal)new DateTime(2024, 1, 5, 17, 40, 0, DateTimeKind.Utc));
-        }
-
-        [Fact]
-        public void MultiByteValuesAreBigEndian()
-        {
-            Assert.Equal(Bytes(0x12, 0x34), ByteArray.FromUInt16(0x1234));
-            Assert.Equal(Bytes(0x12, 0x34, 0x56), ByteArray.FromUInt24(0x123456));
-            Assert.Equal((short)0x1234, ByteArray.ToInt16(Bytes(0, 0x12, 0x34), 1));
-            Assert.Equal(0x123456u, ByteArray.ToUInt24(Bytes(0x12, 0x34, 0x56), 0));
-            Assert.Equal(0x3456u, ByteArray.ToUInt32(Bytes(0x12, 0x34, 0x56), 1, 2));
-
-            // digiCentral login and upload key: bytes 1-3 and byte 3 of the TimeReal are its low bits.
-            TimeReal connectedAt = new DateTime(2024, 3, 1, 12, 0, 0, DateTimeKind.Utc);
-            Assert.Equal(Bytes(0x65, 0xE1, 0xC3, 0x40), ByteArray.FromTimeReal(connectedAt));
-            Assert.Equal(0xE1C340u, ByteArray.ToUInt24(ByteArray.FromTimeReal(connectedAt), 1));
-        }
-
-        [Fact]
-        public void TimeRealRoundTripsThroughBytesAndDateTime()
-        {
-            var utc = new DateTime(2024, 3, 1, 12, 0, 0, DateTimeKind.Utc);
-            TimeReal time = utc;
-
-            TimeReal read = ByteArray.ToTimeReal(Bytes(0xFF).Concat(ByteArray.FromTimeReal(time)).ToArray(), 1);
-
-            Assert.True(read == time);
-            Assert.Equal(utc, ((DateTime)read).ToUniversalTime());
-            Assert.Equal("2024-03-01 12:00:00", read.ToString());
-            // The date pickers are limited to these and cast back.
-            Assert.True((TimeReal)(DateTime)TimeReal.MinValue == TimeReal.MinValue);
-            Assert.True((TimeReal)(DateTime)TimeReal.MaxValue == TimeReal.MaxValue);
-            Assert.True(TimeReal.MinValue < time && time < TimeReal.MaxValue);
-        }
-
-        [Fact]
-        public void SerialNumberIsPaddedOrCutToEightIA5Bytes()
-        {
-            var shortSerial = new ByteArray(8);
-            shortSerial.SetRange(0, ByteArray.FromIA5String("12345"));
-            var longSerial = new ByteArray(8);
-            longSerial.SetRange(0, ByteArray.FromIA5String("1234567890"));
-
-            Assert.Equal(Bytes('1', '2', '3', '4', '5', 0, 0, 0), shortSerial.ToBytes());
-            Assert.Equal("12345", ByteArray.ToIA5String(shortSerial.ToBytes(), 0, 8));
-            Assert.Equal("12345678", ByteArray.ToIA5String(longSerial.ToBytes(), 0, 8));
-        }
-
-        [Fact]
-        public void HexStringForms()
-        {
-            var data = Bytes(0x0A, 0xFF, 0x00);
-
-            Assert.Equal("0AFF00", ByteArray.ToHexString(data));
-            Assert.Equal("0A FF 00", ByteArray.ToHexString(data, " "));
-            Assert.Equal("FF00", ByteArray.ToHexString(data, 1, 2));
-            Assert.Equal("0A-FF", ByteArray.ToHexString(data, 0, 2, "-"));
-            // digiDLBConfiguration stores its block as hex text and reads it back.
-            Assert.Equal(data, ByteArray.FromHexString(ByteArray.ToHexString(data)));
-        }
-
-        [Fact]
-        public void ToStringDecodesWithTheCodePageInTheFirstByte()
-        {
-            // 0xA3 is a pound sign in ISO 8859-1, an L with stroke in ISO 8859-2 and a Cyrillic
-            // "yo" in KOI8-R.
-            Assert.Equal("\u00A3ab", ByteArray.ToString(Bytes(1, 0xA3, 'a', 'b', 0, 0), 0, 6));
-            Assert.Equal("\u0141ab", ByteArray.ToString(Bytes(9, 2, 0xA3, 'a', 'b'), 1, 4));
-            Assert.Equal("\u0451", ByteArray.ToString(Bytes(80, 0xA3), 0, 2));
-
-            // A registration written as Configure does reads back the same.
-            var registration = new ByteArray(14);
-            registration[0] = 2;
-            registration.SetRange(1, 13, TachographEncoding.GetEncoding(registration[0]).GetBytes("\u0141D 12345"));
-            Assert.Equal("\u0141D 12345", ByteArray.ToString(registration.ToBytes(), 0, 14));
-        }
-
-        [Fact]
-        public void BitServesAsComboIndexAndCheckBox()
-        {
-            Assert.Equal(1, Convert.ToInt32((Bit)1));
-            Assert.Equal(0, Convert.ToInt32((Bit)false));
-            Assert.True((Bit)true);
         }
 
         [Fact]

@@ -33,12 +33,6 @@ namespace digiConnect.Tests
         public NetworkJobsTests()
         {
             Hardware.Root = root;
-            // xunit runs a shadow copy of the program; its native user32 stand-in (AnimateWindow
-            // for the progress popup) is looked up beside that copy.
-            string shadow = Path.GetDirectoryName(program.Location);
-            string build = Path.GetDirectoryName(new Uri(program.CodeBase).LocalPath);
-            if (shadow != build && !File.Exists(Path.Combine(shadow, "libuser32.so")) && File.Exists(Path.Combine(build, "libuser32.so")))
-                File.Copy(Path.Combine(build, "libuser32.so"), Path.Combine(shadow, "libuser32.so"));
             savedFile = File.Exists(settingsFile) ? File.ReadAllBytes(settingsFile) : null;
             using (StringWriter writer = new StringWriter())
             {
@@ -68,15 +62,18 @@ namespace digiConnect.Tests
 
         /// <summary>
         /// Runs a message loop on an STA thread; the step runs every 100 ms until it returns true
-        /// or 20 s pass. Message boxes the step did not open itself are closed and counted.
+        /// or 20 s pass. Message boxes the step did not open itself are closed and counted. The
+        /// panel and file screen tests use it too.
         /// </summary>
-        private static int RunUi(Func<Form, bool> step)
+        internal static int RunUi(Func<Form, bool> step)
         {
             int closedBoxes = 0;
             bool running = true;
             Exception error = null;
             Thread thread = new Thread(() =>
             {
+                // Made controls would put the WinForms context back in place of HostContext.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
                 Form host = new Form { ShowInTaskbar = false };
                 DateTime deadline = DateTime.Now.AddSeconds(20);
                 bool busy = false;
@@ -119,9 +116,14 @@ namespace digiConnect.Tests
                     }
                     busy = false;
                 };
-                host.Load += (o, e) => timer.Start();
+                host.Load += (o, e) =>
+                {
+                    SynchronizationContext.SetSynchronizationContext(new HostContext(host));
+                    timer.Start();
+                };
                 Application.ThreadException += (o, e) => error = e.Exception;
                 Application.Run(host);
+                WindowsFormsSynchronizationContext.AutoInstall = true;
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -130,6 +132,31 @@ namespace digiConnect.Tests
             if (error != null)
                 throw new Exception("UI step failed", error);
             return closedBoxes;
+        }
+
+        /// <summary>
+        /// Posts to the UI thread through its host form. Mono's WinForms context posts through one
+        /// control made on the first thread that used it, which may be an earlier test's ended
+        /// thread; a panel's worker progress and a download's events would then never arrive.
+        /// </summary>
+        private class HostContext : SynchronizationContext
+        {
+            private readonly Control host;
+
+            public HostContext(Control host)
+            {
+                this.host = host;
+            }
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                host.BeginInvoke(d, new object[] { state });
+            }
+
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                host.Invoke(d, new object[] { state });
+            }
         }
 
         private static T Field<T>(object owner, string name)
@@ -159,8 +186,8 @@ namespace digiConnect.Tests
         #endregion
 
         /// <summary>
-        /// Issue 10 job 4: a networked device's panel takes delivery of the file waiting in the
-        /// unit's outbox and archives it under the card holder; the outbox is emptied.
+        /// A networked device's panel takes delivery of the file waiting in the unit's outbox and
+        /// archives it under the card holder; the outbox is emptied.
         /// </summary>
         [Fact]
         public void NetworkedDeviceFileIsDeliveredAndArchived()
@@ -208,9 +235,8 @@ namespace digiConnect.Tests
         }
 
         /// <summary>
-        /// Issue 10 job 7: OK in Options saves the archive settings and the networked devices to
-        /// application.config, and the next start reads them back; an address that does not
-        /// parse is not added.
+        /// OK in Options saves the archive settings and the networked devices to application.config,
+        /// and the next start reads them back; an address that does not parse is not added.
         /// </summary>
         [Fact]
         public void OptionsOkSavesSettingsThatTheNextStartReads()
@@ -247,8 +273,8 @@ namespace digiConnect.Tests
         }
 
         /// <summary>
-        /// Issue 8 job 3: turning the upload on is refused with a warning while no device has
-        /// been used, and saved once a device has been used.
+        /// digiCentral settings: turning the upload on is refused with a warning while no device
+        /// has been used, and saved once a device has been used.
         /// </summary>
         [Fact]
         public void digiCentralUploadIsRefusedWithoutARecentlyUsedDevice()
@@ -284,8 +310,8 @@ namespace digiConnect.Tests
         }
 
         /// <summary>
-        /// Issue 8 job 3: the upgrade prompt (the SoftwareUpgrade fallback form) answers Download,
-        /// Remind and Don't ask again from its buttons, and closing it counts as Remind.
+        /// The upgrade prompt (the SoftwareUpgrade fallback form) answers Download, Remind and
+        /// Don't ask again from its buttons, and closing it counts as Remind.
         /// </summary>
         [Fact]
         public void UpgradePromptAnswersFollowTheButtons()

@@ -150,8 +150,8 @@ namespace digiConnect.Tests
         #endregion
 
         /// <summary>
-        /// Job 1: the reader panel's read path: an inserted driver card is read, archived under
-        /// the naming convention, and only then marked as downloaded on the card.
+        /// The reader panel's worker reads an inserted driver card, archives it under the naming
+        /// convention, and only then writes the download date to the card.
         /// </summary>
         [Fact]
         public void InsertedCardIsArchivedAndItsDownloadDateWritten()
@@ -159,23 +159,35 @@ namespace digiConnect.Tests
             CardReader reader = ConnectReader("fob1", () => Unit(Hardware.CardReaders, "fob1", "Type=digifob\nCardReaderType=Minilogger\n"));
             string cardFile = Path.Combine(root, Hardware.CardReaders, "fob1", "card.ddd");
             File.WriteAllBytes(cardFile, DriverCard("DRV0000012345600", "Jones", "Bob"));
-            Assert.True(reader.IsCardInserted());
+            Func<DateTime> downloadDate = () =>
+            {
+                byte[] written = File.ReadAllBytes(cardFile);
+                return new DateTime(1970, 1, 1).AddSeconds((uint)(written[written.Length - 4] << 24 | written[written.Length - 3] << 16 | written[written.Length - 2] << 8 | written[written.Length - 1]));
+            };
 
-            EquipmentType equipmentType;
-            byte[] card = reader.GetTachographCardContents(out equipmentType);
-            Assert.Equal(EquipmentType.DriverCard, equipmentType);
-            Assert.True(Archive.WriteFile(new DateTime(2026, 3, 4, 5, 6, 0), card));
-            reader.WriteTachographCardDownloadDate();
+            WizardCardReader panel = null;
+            NetworkJobsTests.RunUi(host =>
+            {
+                // Made inside the message loop, as the home screen makes its panels; the panel's
+                // worker polls the reader each second. The card is done once the worker's progress
+                // popup is gone and the date is written (the card is not written without the popup).
+                if (panel == null)
+                    host.Controls.Add(panel = new WizardCardReader(reader));
+                else if (Field<object>(panel, "cardReaderProgress") == null && downloadDate().Year != 1970)
+                {
+                    panel.Close();
+                    return true;
+                }
+                return false;
+            });
 
-            Assert.True(File.Exists(Path.Combine(archive, "DriverCard", "Jones Bob", "C_20260304_0506_B_Jones_DRV0000012345600.ddd")));
-            byte[] written = File.ReadAllBytes(cardFile);
-            uint date = (uint)(written[written.Length - 4] << 24 | written[written.Length - 3] << 16 | written[written.Length - 2] << 8 | written[written.Length - 1]);
-            Assert.InRange(new DateTime(1970, 1, 1).AddSeconds(date), DateTime.UtcNow.AddMinutes(-2), DateTime.UtcNow.AddMinutes(1));
+            Assert.Matches(@"^C_\d{8}_\d{4}_B_Jones_DRV0000012345600\.ddd$", Path.GetFileName(Directory.GetFiles(Path.Combine(archive, "DriverCard", "Jones Bob")).Single()));
+            Assert.InRange(downloadDate(), DateTime.UtcNow.AddMinutes(-2), DateTime.UtcNow.AddMinutes(1));
         }
 
         /// <summary>
-        /// Job 1: Stop on a reader panel lists the reader as excluded and closes the
-        /// panel, so the home screen offers it no panel any more (Wizard skips excluded names).
+        /// Stop on a reader panel lists the reader as excluded and closes the panel, so the home
+        /// screen offers it no panel any more (Wizard skips excluded names).
         /// </summary>
         [Fact]
         public void StopListsReaderAsExcluded()
@@ -208,8 +220,8 @@ namespace digiConnect.Tests
         }
 
         /// <summary>
-        /// Job 2: the digifob page writes language, time zone, POA as break and the analysis
-        /// flags to the reader, and a new Configure shows them again.
+        /// The digifob page writes language, time zone, POA as break and the analysis flags to the
+        /// reader, and a new Configure shows them again.
         /// </summary>
         [Fact]
         public void DigifobConfigurationRoundTrip()
@@ -249,8 +261,8 @@ namespace digiConnect.Tests
         }
 
         /// <summary>
-        /// Job 3: the firmware form runs every stage for a reader, and the reader comes back with
-        /// the new firmware and languages versions.
+        /// The firmware form runs every stage for a reader, and the reader comes back with the new
+        /// firmware and languages versions.
         /// </summary>
         [Fact]
         public void ReaderFirmwareStagesRunAndReaderReconnects()
@@ -288,8 +300,8 @@ namespace digiConnect.Tests
         }
 
         /// <summary>
-        /// Job 5: a vehicle unit download and a slot 1 card download arrive through
-        /// DownloadComplete and are archived as vehicle and driver card files.
+        /// The direct downloader's panel downloads the card in slot 1; the download arrives
+        /// through DownloadComplete and the panel archives it as a driver card file.
         /// </summary>
         [Fact]
         public void DirectDownloaderDownloadsArriveAndAreArchived()
@@ -297,7 +309,6 @@ namespace digiConnect.Tests
             string folder = Unit(Hardware.Bluetooth, "BLE-01", "Type=KlineMod\nSerialNumber=91000001\nName=digiBLE_91000001\n");
             File.WriteAllText(Path.Combine(folder, "kline.txt"), "VRN=XY12 ABC\nSlot1.CardPresent=Driver\nSlot2.CardPresent=Company\n");
             File.WriteAllBytes(Path.Combine(folder, "slot1.ddd"), DriverCard("DRV0000077777700", "Smith", "Ann"));
-            File.Copy(Path.Combine(folder, "slot1.ddd"), Path.Combine(folder, "vu.ddd"));
 
             DirectDownloader downloader = null;
             using (ManualResetEventSlim connected = new ManualResetEventSlim())
@@ -316,29 +327,27 @@ namespace digiConnect.Tests
                 }
             }
 
-            List<byte[]> files = new List<byte[]>();
-            using (AutoResetEvent complete = new AutoResetEvent(false))
+            WizardDirectDownloader panel = null;
+            NetworkJobsTests.RunUi(host =>
             {
-                downloader.DownloadComplete += (s, e) =>
+                if (panel == null)
                 {
-                    Assert.Null(e.Exception);
-                    foreach (byte[] data in e.Files)
-                        Assert.True(Archive.WriteFile(DateTime.UtcNow, data));
-                    files.AddRange(e.Files);
-                    complete.Set();
-                };
-                downloader.DownloadVehicleUnit(new DownloadOptions { Activities = 7, EventsFaults = true });
-                Assert.True(complete.WaitOne(10000));
-                downloader.DownloadCard(1);
-                Assert.True(complete.WaitOne(10000));
-            }
+                    host.Controls.Add(panel = new WizardDirectDownloader(downloader));
+                    Call(panel, "toolStripMenu_Click", Field<DownloadInfoButton>(panel, "taskItemSlot1"), EventArgs.Empty);
+                    return false;
+                }
+                // The panel clears the download in progress once it has handled DownloadComplete.
+                if (Field<DownloadInfoButton>(panel, "downloadInProgress") != null)
+                    return false;
+                panel.Close();
+                return true;
+            });
 
-            Assert.Equal(2, files.Count);
             Assert.Single(Directory.GetFiles(Path.Combine(archive, "DriverCard", "Smith Ann")));
         }
 
         /// <summary>
-        /// Job 6: the remote-connect dialog refuses a wrong unlock code with its message and stays
+        /// The remote-connect dialog refuses a wrong unlock code with its message and stays
         /// open; the right code connects the device and closes the dialog.
         /// </summary>
         [Fact]

@@ -67,8 +67,8 @@ namespace digiConnect.Tests
                     }
                 });
                 // After a device has connected, the home screen's message loop does not end when it
-                // closes under Mono (an open fault, see the report); the loop's thread is a
-                // background thread so it cannot hold up the test run.
+                // closes under Mono; the loop's thread is a background thread so it cannot hold up
+                // the test run.
                 thread.IsBackground = true;
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();

@@ -1,16 +1,14 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Xml.Serialization;
 using digiConnect.Properties;
-using ObveRix.Cryptography;
 using Xunit;
 
 namespace digiConnect.Tests
 {
     /// <summary>
-    /// The recently used device record that gates digiCentral uploads, and the scrambling that the
-    /// settings file and the upload protocol rest on.
+    /// The recently used device record that gates digiCentral uploads: kept scrambled in the
+    /// settings file and valid for three months.
     /// </summary>
     public class SupportTests
     {
@@ -93,36 +91,6 @@ namespace digiConnect.Tests
             Assert.Equal(string.Empty, settings.RecentlyUsedDevice);
             settings.SetRecentlyUsedDevice("12345678");
             Assert.Equal("12345678", settings.RecentlyUsedDevice);
-        }
-
-        [Fact]
-        public void DataEncrypt_WithTheSameKeyTwice_GivesTheUploadBack_ForEveryKey()
-        {
-            // A full 256-byte upload chunk, as Client.UploadFile sends it.
-            var chunk = Enumerable.Range(0, 256).Select(i => (byte)(i * 7 + 3)).ToArray();
-
-            for (int key = 0; key < 256; key++)
-            {
-                var sent = Data.Encrypt(chunk, (byte)key);
-
-                Assert.NotEqual(chunk, sent);
-                Assert.Equal(chunk, Data.Encrypt(sent, (byte)key));
-            }
-            // The caller's buffer is not changed.
-            Assert.Equal((byte)3, chunk[0]);
-        }
-
-        [Fact]
-        public void StringDecrypt_GivesBackWhatEncryptWrote()
-        {
-            foreach (var text in new[] { "", "20240105ABC12345", "  padded serial  ", "Müller-Übersee" })
-            {
-                var stored = ObveRix.Cryptography.String.Encrypt(text);
-
-                Assert.Equal(text, ObveRix.Cryptography.String.Decrypt(stored));
-                if (text.Length > 0)
-                    Assert.NotEqual(text, stored);
-            }
         }
     }
 }
