@@ -89,25 +89,32 @@ namespace digiConnect.Tests
         }
 
         /// <summary>
-        /// Runs the progress form's stages; the form is closed as the user would once Close is
-        /// enabled again. Returns the image key of every stage row.
+        /// Makes the progress form on an STA thread and runs its stages; the form is closed as the
+        /// user would once Close is enabled again. Returns the image key of every stage row. The
+        /// reader tests use it too.
         /// </summary>
-        private static string[] RunStages(FirmwareProgress progress, Action show)
+        internal static string[] RunStages(Func<FirmwareProgress> create, Action<FirmwareProgress> show, out FirmwareProgress progress)
         {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
             string[] stages = null;
-            timer.Tick += (o, e) =>
+            FirmwareProgress form = null;
+            ReaderJobsTests.OnUiThread(() =>
             {
-                if (Field<Button>(progress, "buttonClose").Enabled)
+                form = create();
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (o, e) =>
                 {
-                    timer.Stop();
-                    stages = Field<ListView>(progress, "listProgress").Items.Cast<ListViewItem>().Select(i => i.ImageKey).ToArray();
-                    progress.Close();
-                }
-            };
-            timer.Start();
-            show();
-            progress.Dispose();
+                    if (Field<Button>(form, "buttonClose").Enabled)
+                    {
+                        timer.Stop();
+                        stages = Field<ListView>(form, "listProgress").Items.Cast<ListViewItem>().Select(i => i.ImageKey).ToArray();
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                show(form);
+                form.Dispose();
+            });
+            progress = form;
             return stages;
         }
 
@@ -225,8 +232,9 @@ namespace digiConnect.Tests
         {
             Device device = Connect("20000004", "Type=digivu3\nFirmware=3.4.0.0\nFeatures=FirmwareUpgrade\n");
             File.WriteAllBytes(Path.Combine(root, Hardware.Devices, "20000004", "config.bin"), new byte[] { 1, 2, 3 });
-            FirmwareProgress progress = new FirmwareProgress(device, FirmwareFile(3, 6));
-            string[] stages = RunStages(progress, progress.ShowFirmwareUpgrade);
+            string file = FirmwareFile(3, 6);
+            FirmwareProgress progress;
+            string[] stages = RunStages(() => new FirmwareProgress(device, file), p => p.ShowFirmwareUpgrade(), out progress);
 
             Assert.Equal(new[] { "success", "success", "success", "success", "success" }, stages);
             Assert.Equal("3.6.0.0", progress.Device.FirmwareVersion.ToString());
@@ -240,8 +248,8 @@ namespace digiConnect.Tests
             Device device = Connect("20000005", "Type=digipostpro\nFeatures=DeviceFileDecryption\n");
             string file = Path.Combine(root, "settings.cfg");
             File.WriteAllBytes(file, new byte[] { 1, 2, 3, 4 });
-            FirmwareProgress progress = new FirmwareProgress(device, file);
-            string[] stages = RunStages(progress, progress.ShowConfigurationFileUpload);
+            FirmwareProgress progress;
+            string[] stages = RunStages(() => new FirmwareProgress(device, file), p => p.ShowConfigurationFileUpload(), out progress);
 
             Assert.Equal(new[] { "success", "success", "success" }, stages);
             Assert.NotSame(device, progress.Device);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -61,39 +62,35 @@ namespace digiConnect.Tests
         #region Helpers
 
         /// <summary>
-        /// Runs a message loop on an STA thread; the step runs every 100 ms until it returns true
-        /// or 20 s pass. Message boxes the step did not open itself are closed and counted. The
-        /// panel and file screen tests use it too.
+        /// Runs a message loop on an STA thread; the step runs every 100 ms until it returns true.
+        /// Message boxes made on that thread are closed and counted; boxes of other threads are
+        /// left alone. A step that has not finished within 30 s, or a thread still blocked after
+        /// 60 s, fails the call. The panel and file screen tests use it too.
         /// </summary>
         internal static int RunUi(Func<Form, bool> step)
         {
-            int closedBoxes = 0;
-            bool running = true;
+            HashSet<Form> closedBoxes = new HashSet<Form>();
             Exception error = null;
+            bool timedOut = false;
             Thread thread = new Thread(() =>
             {
                 // Made controls would put the WinForms context back in place of HostContext.
                 WindowsFormsSynchronizationContext.AutoInstall = false;
                 Form host = new Form { ShowInTaskbar = false };
-                DateTime deadline = DateTime.Now.AddSeconds(20);
+                DateTime deadline = DateTime.Now.AddSeconds(30);
                 bool busy = false;
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
                 // Mono does not tick a timer again while its handler runs, so message boxes a step
-                // opens are closed from a watcher thread.
-                Thread watcher = new Thread(() =>
+                // opens are closed by a second timer, which ticks in the box's own message loop.
+                System.Windows.Forms.Timer boxTimer = new System.Windows.Forms.Timer { Interval = 200 };
+                boxTimer.Tick += (o, e) =>
                 {
-                    while (running)
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox") && !f.InvokeRequired).ToArray())
                     {
-                        Thread.Sleep(200);
-                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray())
-                        {
-                            Interlocked.Increment(ref closedBoxes);
-                            box.BeginInvoke(new Action(box.Close));
-                            Thread.Sleep(200);
-                        }
+                        if (closedBoxes.Add(box))
+                            box.Close();
                     }
-                }) { IsBackground = true };
-                watcher.Start();
+                };
                 timer.Tick += (o, e) =>
                 {
                     // On .NET a modal box's loop ticks the timer again while the step that opened it runs.
@@ -102,7 +99,8 @@ namespace digiConnect.Tests
                     busy = true;
                     try
                     {
-                        if (step(host) || DateTime.Now > deadline)
+                        timedOut = DateTime.Now > deadline;
+                        if (timedOut || step(host))
                         {
                             timer.Stop();
                             host.Close();
@@ -120,18 +118,26 @@ namespace digiConnect.Tests
                 {
                     SynchronizationContext.SetSynchronizationContext(new HostContext(host));
                     timer.Start();
+                    boxTimer.Start();
                 };
-                Application.ThreadException += (o, e) => error = e.Exception;
+                ThreadExceptionEventHandler threadException = (o, e) => error = e.Exception;
+                Application.ThreadException += threadException;
                 Application.Run(host);
+                Application.ThreadException -= threadException;
+                boxTimer.Stop();
                 WindowsFormsSynchronizationContext.AutoInstall = true;
             });
+            // A thread that stays blocked must not keep the test process alive.
+            thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            thread.Join();
-            running = false;
+            if (!thread.Join(TimeSpan.FromSeconds(60)))
+                throw new TimeoutException("The UI step is still blocked after 60 s.");
             if (error != null)
                 throw new Exception("UI step failed", error);
-            return closedBoxes;
+            if (timedOut)
+                throw new TimeoutException("The UI step did not finish within 30 s.");
+            return closedBoxes.Count;
         }
 
         /// <summary>

@@ -114,9 +114,11 @@ namespace digiConnect.Tests
         }
 
         /// <summary>
-        /// Runs body on an STA thread with a message loop; body returns when it is done.
+        /// Runs body on an STA thread with a message loop; body returns when it is done. A body
+        /// still running after 60 s fails the call, and its thread cannot keep the test process
+        /// alive.
         /// </summary>
-        private static void OnUiThread(Action body)
+        internal static void OnUiThread(Action body)
         {
             Exception error = null;
             Thread thread = new Thread(() =>
@@ -130,9 +132,10 @@ namespace digiConnect.Tests
                     error = ex;
                 }
             });
+            thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Assert.True(thread.Join(60000), "the UI thread did not finish");
+            Assert.True(thread.Join(60000), "the UI thread did not finish within 60 s");
             if (error != null)
                 throw new Exception("UI thread failed", error);
         }
@@ -226,9 +229,11 @@ namespace digiConnect.Tests
         [Fact]
         public void DigifobConfigurationRoundTrip()
         {
-            string folder = Unit(Hardware.CardReaders, "fob2", "Type=digifob\nFirmware=1.0.0.0\nLanguage=English\n");
+            // The reader is plugged in (its identity written) only once the test listens for it.
+            string folder = Path.Combine(root, Hardware.CardReaders, "fob2");
+            Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "languages.txt"), "English;English\nGerman;Deutsch\n");
-            CardReader reader = ConnectReader("fob2", () => { });
+            CardReader reader = ConnectReader("fob2", () => Unit(Hardware.CardReaders, "fob2", "Type=digifob\nFirmware=1.0.0.0\nLanguage=English\n"));
 
             OnUiThread(() =>
             {
@@ -271,28 +276,9 @@ namespace digiConnect.Tests
                 "Type=digicard4\nSerialNumber=71000001\nFirmware=2.1.1.0\nLanguagesVersion=1.2.0.0\nFeatures=FirmwareUpgrade,DeviceFileDecryption,Languages\n"));
             string file = Firmware(new byte[] { 2, 2, 1, 0 }, new byte[] { 1, 3, 0, 0 });
 
-            List<string> results = new List<string>();
-            OnUiThread(() =>
-            {
-                FirmwareProgress progress = new FirmwareProgress(reader, file);
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (o, e) =>
-                {
-                    // Close is enabled once the last stage has run or one has failed.
-                    if (Field<Button>(progress, "buttonClose").Enabled)
-                    {
-                        timer.Stop();
-                        foreach (ListViewItem item in Field<ListView>(progress, "listProgress").Items)
-                            results.Add(item.ImageKey);
-                        progress.Close();
-                    }
-                };
-                timer.Start();
-                progress.ShowFirmwareUpgrade();
-                progress.Dispose();
-            });
+            string[] results = ConfigureJobsTests.RunStages(() => new FirmwareProgress(reader, file), p => p.ShowFirmwareUpgrade(), out _);
 
-            Assert.Equal(4, results.Count);
+            Assert.Equal(4, results.Length);
             Assert.All(results, key => Assert.Equal("success", key));
             string identity = File.ReadAllText(Path.Combine(root, Hardware.CardReaders, "card4", "identity.txt"));
             Assert.Contains("Firmware=2.2.1.0", identity);
@@ -371,7 +357,7 @@ namespace digiConnect.Tests
                     {
                         foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                         {
-                            if (form != dialog && form.Modal)
+                            if (form != dialog && form.Modal && !form.InvokeRequired)
                             {
                                 // Mono's message box draws its text itself and keeps it in a field.
                                 FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
