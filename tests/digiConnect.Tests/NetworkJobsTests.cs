@@ -62,7 +62,7 @@ namespace digiConnect.Tests
         #region Helpers
 
         /// <summary>
-        /// Runs a message loop on an STA thread; the step runs every 100 ms until it returns true.
+        /// Pumps messages on an STA thread; the step runs every 100 ms until it returns true.
         /// Message boxes made on that thread are closed and counted; boxes of other threads are
         /// left alone. A step that has not finished within 30 s, or a thread still blocked after
         /// 60 s, fails the call. The panel and file screen tests use it too.
@@ -78,7 +78,7 @@ namespace digiConnect.Tests
                 WindowsFormsSynchronizationContext.AutoInstall = false;
                 Form host = new Form { ShowInTaskbar = false };
                 DateTime deadline = DateTime.Now.AddSeconds(30);
-                bool busy = false;
+                bool busy = false, finished = false;
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
                 // Mono does not tick a timer again while its handler runs, so message boxes a step
                 // opens are closed by a second timer, which ticks in the box's own message loop.
@@ -100,18 +100,15 @@ namespace digiConnect.Tests
                     try
                     {
                         timedOut = DateTime.Now > deadline;
-                        if (timedOut || step(host))
-                        {
-                            timer.Stop();
-                            host.Close();
-                        }
+                        finished = timedOut || step(host);
                     }
                     catch (Exception ex)
                     {
                         error = ex;
-                        timer.Stop();
-                        host.Close();
+                        finished = true;
                     }
+                    if (finished)
+                        timer.Stop();
                     busy = false;
                 };
                 host.Load += (o, e) =>
@@ -122,9 +119,18 @@ namespace digiConnect.Tests
                 };
                 ThreadExceptionEventHandler threadException = (o, e) => error = e.Exception;
                 Application.ThreadException += threadException;
-                Application.Run(host);
-                Application.ThreadException -= threadException;
+                // The loop ends on a flag rather than on closing the host: a step may run inside a
+                // program's own DoEvents wait, and under Mono a close made there loses the quit
+                // message that would end Application.Run.
+                host.Show();
+                while (!finished)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
                 boxTimer.Stop();
+                host.Close();
+                Application.ThreadException -= threadException;
                 WindowsFormsSynchronizationContext.AutoInstall = true;
             });
             // A thread that stays blocked must not keep the test process alive.
