@@ -88,36 +88,6 @@ namespace digiConnect.Tests
             return path;
         }
 
-        /// <summary>
-        /// Makes the progress form on an STA thread and runs its stages; the form is closed as the
-        /// user would once Close is enabled again. Returns the image key of every stage row. The
-        /// reader tests use it too.
-        /// </summary>
-        internal static string[] RunStages(Func<FirmwareProgress> create, Action<FirmwareProgress> show, out FirmwareProgress progress)
-        {
-            string[] stages = null;
-            FirmwareProgress form = null;
-            ReaderJobsTests.OnUiThread(() =>
-            {
-                form = create();
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-                timer.Tick += (o, e) =>
-                {
-                    if (Field<Button>(form, "buttonClose").Enabled)
-                    {
-                        timer.Stop();
-                        stages = Field<ListView>(form, "listProgress").Items.Cast<ListViewItem>().Select(i => i.ImageKey).ToArray();
-                        form.Close();
-                    }
-                };
-                timer.Start();
-                show(form);
-                form.Dispose();
-            });
-            progress = form;
-            return stages;
-        }
-
         #endregion
 
         [Fact]
@@ -234,7 +204,7 @@ namespace digiConnect.Tests
             File.WriteAllBytes(Path.Combine(root, Hardware.Devices, "20000004", "config.bin"), new byte[] { 1, 2, 3 });
             string file = FirmwareFile(3, 6);
             FirmwareProgress progress;
-            string[] stages = RunStages(() => new FirmwareProgress(device, file), p => p.ShowFirmwareUpgrade(), out progress);
+            string[] stages = UiThread.RunStages(() => new FirmwareProgress(device, file), p => p.ShowFirmwareUpgrade(), out progress);
 
             Assert.Equal(new[] { "success", "success", "success", "success", "success" }, stages);
             Assert.Equal("3.6.0.0", progress.Device.FirmwareVersion.ToString());
@@ -249,7 +219,7 @@ namespace digiConnect.Tests
             string file = Path.Combine(root, "settings.cfg");
             File.WriteAllBytes(file, new byte[] { 1, 2, 3, 4 });
             FirmwareProgress progress;
-            string[] stages = RunStages(() => new FirmwareProgress(device, file), p => p.ShowConfigurationFileUpload(), out progress);
+            string[] stages = UiThread.RunStages(() => new FirmwareProgress(device, file), p => p.ShowConfigurationFileUpload(), out progress);
 
             Assert.Equal(new[] { "success", "success", "success" }, stages);
             Assert.NotSame(device, progress.Device);

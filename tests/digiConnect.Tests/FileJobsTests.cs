@@ -128,7 +128,7 @@ namespace digiConnect.Tests
             {
                 device.DirectoryList.Refresh();
                 ViewFiles view = null;
-                NetworkJobsTests.RunUi(host =>
+                UiThread.RunUi(host =>
                 {
                     if (view == null)
                     {

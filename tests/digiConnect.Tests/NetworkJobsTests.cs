@@ -1,11 +1,9 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using digiConnect.Properties;
 using HardwareStandIn;
@@ -61,116 +59,6 @@ namespace digiConnect.Tests
 
         #region Helpers
 
-        /// <summary>
-        /// Pumps messages on an STA thread; the step runs every 100 ms until it returns true.
-        /// Message boxes made on that thread are closed and counted; boxes of other threads are
-        /// left alone. A step that has not finished within 30 s, or a thread still blocked after
-        /// 60 s, fails the call. The panel and file screen tests use it too.
-        /// </summary>
-        internal static int RunUi(Func<Form, bool> step)
-        {
-            HashSet<Form> closedBoxes = new HashSet<Form>();
-            Exception error = null;
-            bool timedOut = false;
-            Thread thread = new Thread(() =>
-            {
-                // Made controls would put the WinForms context back in place of HostContext.
-                WindowsFormsSynchronizationContext.AutoInstall = false;
-                Form host = new Form { ShowInTaskbar = false };
-                DateTime deadline = DateTime.Now.AddSeconds(30);
-                bool busy = false, finished = false;
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-                // Mono does not tick a timer again while its handler runs, so message boxes a step
-                // opens are closed by a second timer, which ticks in the box's own message loop.
-                System.Windows.Forms.Timer boxTimer = new System.Windows.Forms.Timer { Interval = 200 };
-                boxTimer.Tick += (o, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox") && !f.InvokeRequired).ToArray())
-                    {
-                        if (closedBoxes.Add(box))
-                            box.Close();
-                    }
-                };
-                timer.Tick += (o, e) =>
-                {
-                    // On .NET a modal box's loop ticks the timer again while the step that opened it runs.
-                    if (busy)
-                        return;
-                    busy = true;
-                    try
-                    {
-                        timedOut = DateTime.Now > deadline;
-                        finished = timedOut || step(host);
-                    }
-                    catch (Exception ex)
-                    {
-                        error = ex;
-                        finished = true;
-                    }
-                    if (finished)
-                        timer.Stop();
-                    busy = false;
-                };
-                host.Load += (o, e) =>
-                {
-                    SynchronizationContext.SetSynchronizationContext(new HostContext(host));
-                    timer.Start();
-                    boxTimer.Start();
-                };
-                ThreadExceptionEventHandler threadException = (o, e) => error = e.Exception;
-                Application.ThreadException += threadException;
-                // The loop ends on a flag rather than on closing the host: a step may run inside a
-                // program's own DoEvents wait, and under Mono a close made there loses the quit
-                // message that would end Application.Run.
-                host.Show();
-                while (!finished)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-                boxTimer.Stop();
-                host.Close();
-                Application.ThreadException -= threadException;
-                WindowsFormsSynchronizationContext.AutoInstall = true;
-            });
-            // A thread that stays blocked must not keep the test process alive.
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(TimeSpan.FromSeconds(60)))
-                throw new TimeoutException("The UI step is still blocked after 60 s.");
-            if (error != null)
-                throw new Exception("UI step failed", error);
-            if (timedOut)
-                throw new TimeoutException("The UI step did not finish within 30 s.");
-            return closedBoxes.Count;
-        }
-
-        /// <summary>
-        /// Posts to the UI thread through its host form. Mono's WinForms context posts through one
-        /// control made on the first thread that used it, which may be an earlier test's ended
-        /// thread; a panel's worker progress and a download's events would then never arrive.
-        /// </summary>
-        private class HostContext : SynchronizationContext
-        {
-            private readonly Control host;
-
-            public HostContext(Control host)
-            {
-                this.host = host;
-            }
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                host.BeginInvoke(d, new object[] { state });
-            }
-
-            public override void Send(SendOrPostCallback d, object state)
-            {
-                host.Invoke(d, new object[] { state });
-            }
-        }
-
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
@@ -220,7 +108,7 @@ namespace digiConnect.Tests
             try
             {
                 DeviceManager.NetworkedDevices.AddConnection(IPAddress.Loopback);
-                RunUi(host =>
+                UiThread.RunUi(host =>
                 {
                     if (panel == null && device != null)
                     {
@@ -255,7 +143,7 @@ namespace digiConnect.Tests
         {
             string archive = Path.Combine(root, "archive");
             Directory.CreateDirectory(archive);
-            RunUi(host =>
+            UiThread.RunUi(host =>
             {
                 using (Options options = new Options())
                 {
@@ -295,7 +183,7 @@ namespace digiConnect.Tests
             ApplicationSettings.Default.ClearRecentlyUsedDevice();
             DialogResult refused = DialogResult.None, accepted = DialogResult.None;
 
-            int warnings = RunUi(host =>
+            int warnings = UiThread.RunUi(host =>
             {
                 using (digiCentralSettings settings = new digiCentralSettings())
                 {
@@ -331,7 +219,7 @@ namespace digiConnect.Tests
             var answers = new System.Collections.Generic.List<string>();
             foreach (string button in new[] { "buttonDownload", "buttonRemind", "buttonDoNotAskAgain", null })
             {
-                RunUi(host =>
+                UiThread.RunUi(host =>
                 {
                     // ApplicationUpgradeBox and SoftwareUpgrade are internal to the program.
                     object box = Activator.CreateInstance(program.GetType("ObveRix.Utilities.ApplicationUpgradeBox"),

@@ -113,33 +113,6 @@ namespace digiConnect.Tests
             }
         }
 
-        /// <summary>
-        /// Runs body on an STA thread with a message loop; body returns when it is done. A body
-        /// still running after 60 s fails the call, and its thread cannot keep the test process
-        /// alive.
-        /// </summary>
-        internal static void OnUiThread(Action body)
-        {
-            Exception error = null;
-            Thread thread = new Thread(() =>
-            {
-                try
-                {
-                    body();
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-            });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(60000), "the UI thread did not finish within 60 s");
-            if (error != null)
-                throw new Exception("UI thread failed", error);
-        }
-
         private static T Field<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
@@ -169,7 +142,7 @@ namespace digiConnect.Tests
             };
 
             WizardCardReader panel = null;
-            NetworkJobsTests.RunUi(host =>
+            UiThread.RunUi(host =>
             {
                 // Made inside the message loop, as the home screen makes its panels; the panel's
                 // worker polls the reader each second. The card is done once the worker's progress
@@ -201,7 +174,7 @@ namespace digiConnect.Tests
             bool closed = false;
             try
             {
-                OnUiThread(() =>
+                UiThread.OnUiThread(() =>
                 {
                     using (Form form = new Form())
                     {
@@ -235,7 +208,7 @@ namespace digiConnect.Tests
             File.WriteAllText(Path.Combine(folder, "languages.txt"), "English;English\nGerman;Deutsch\n");
             CardReader reader = ConnectReader("fob2", () => Unit(Hardware.CardReaders, "fob2", "Type=digifob\nFirmware=1.0.0.0\nLanguage=English\n"));
 
-            OnUiThread(() =>
+            UiThread.OnUiThread(() =>
             {
                 using (Configure configure = new Configure(reader))
                 {
@@ -276,7 +249,7 @@ namespace digiConnect.Tests
                 "Type=digicard4\nSerialNumber=71000001\nFirmware=2.1.1.0\nLanguagesVersion=1.2.0.0\nFeatures=FirmwareUpgrade,DeviceFileDecryption,Languages\n"));
             string file = Firmware(new byte[] { 2, 2, 1, 0 }, new byte[] { 1, 3, 0, 0 });
 
-            string[] results = ConfigureJobsTests.RunStages(() => new FirmwareProgress(reader, file), p => p.ShowFirmwareUpgrade(), out _);
+            string[] results = UiThread.RunStages(() => new FirmwareProgress(reader, file), p => p.ShowFirmwareUpgrade(), out _);
 
             Assert.Equal(4, results.Length);
             Assert.All(results, key => Assert.Equal("success", key));
@@ -314,7 +287,7 @@ namespace digiConnect.Tests
             }
 
             WizardDirectDownloader panel = null;
-            NetworkJobsTests.RunUi(host =>
+            UiThread.RunUi(host =>
             {
                 if (panel == null)
                 {
@@ -346,7 +319,7 @@ namespace digiConnect.Tests
             DeviceManager.Devices.DeviceConnected += handler;
             try
             {
-                OnUiThread(() =>
+                UiThread.OnUiThread(() =>
                 {
                     MqttDialog dialog = new MqttDialog { Devices = new Dictionary<string, WizardDevice>() };
                     dialog.Show();
