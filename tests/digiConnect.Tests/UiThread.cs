@@ -41,7 +41,7 @@ namespace digiConnect.Tests
         }
 
         /// <summary>
-        /// Pumps messages on an STA thread of OnUiThread; the step runs every 100 ms until it
+        /// Runs a message loop on an STA thread of OnUiThread; the step runs every 100 ms until it
         /// returns true. Message boxes made on that thread are closed and counted; boxes of other
         /// threads are left alone. A step that has not finished within 30 s fails the call.
         /// </summary>
@@ -63,6 +63,10 @@ namespace digiConnect.Tests
                 System.Windows.Forms.Timer boxTimer = new System.Windows.Forms.Timer { Interval = 200 };
                 boxTimer.Tick += (o, e) =>
                 {
+                    // A step may finish inside a program's own DoEvents wait, where Mono loses the
+                    // quit message of the host's close; asking again from a later tick ends the loop.
+                    if (finished)
+                        Application.ExitThread();
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox") && !f.InvokeRequired).ToArray())
                     {
                         if (closedBoxes.Add(box))
@@ -86,7 +90,10 @@ namespace digiConnect.Tests
                         finished = true;
                     }
                     if (finished)
+                    {
                         timer.Stop();
+                        host.Close();
+                    }
                     busy = false;
                 };
                 host.Load += (o, e) =>
@@ -97,18 +104,9 @@ namespace digiConnect.Tests
                 };
                 ThreadExceptionEventHandler threadException = (o, e) => error = e.Exception;
                 Application.ThreadException += threadException;
-                // The loop ends on a flag rather than on closing the host: a step may run inside a
-                // program's own DoEvents wait, and under Mono a close made there loses the quit
-                // message that would end Application.Run.
-                host.Show();
-                while (!finished)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(10);
-                }
-                boxTimer.Stop();
-                host.Close();
+                Application.Run(host);
                 Application.ThreadException -= threadException;
+                boxTimer.Stop();
                 WindowsFormsSynchronizationContext.AutoInstall = true;
             });
             if (error != null)
