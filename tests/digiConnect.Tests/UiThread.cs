@@ -61,12 +61,14 @@ namespace digiConnect.Tests
                 // Mono does not tick a timer again while its handler runs, so message boxes a step
                 // opens are closed by a second timer, which ticks in the box's own message loop.
                 System.Windows.Forms.Timer boxTimer = new System.Windows.Forms.Timer { Interval = 200 };
+                // The loop ends on the context's quit message, not on closing the host. A step may
+                // finish inside a program's own DoEvents wait, which takes that message in Mono;
+                // the host stays open, so asking again from a later tick reaches the loop.
+                ApplicationContext context = new ApplicationContext(host);
                 boxTimer.Tick += (o, e) =>
                 {
-                    // A step may finish inside a program's own DoEvents wait, where Mono loses the
-                    // quit message of the host's close; asking again from a later tick ends the loop.
                     if (finished)
-                        Application.ExitThread();
+                        context.ExitThread();
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox") && !f.InvokeRequired).ToArray())
                     {
                         if (closedBoxes.Add(box))
@@ -92,7 +94,7 @@ namespace digiConnect.Tests
                     if (finished)
                     {
                         timer.Stop();
-                        host.Close();
+                        context.ExitThread();
                     }
                     busy = false;
                 };
@@ -104,9 +106,10 @@ namespace digiConnect.Tests
                 };
                 ThreadExceptionEventHandler threadException = (o, e) => error = e.Exception;
                 Application.ThreadException += threadException;
-                Application.Run(host);
+                Application.Run(context);
                 Application.ThreadException -= threadException;
                 boxTimer.Stop();
+                host.Dispose();
                 WindowsFormsSynchronizationContext.AutoInstall = true;
             });
             if (error != null)
