@@ -409,7 +409,10 @@ namespace ObveRix.Utilities
         {
             foreach (PopupNotifier openForm in openForms)
             {
-                openForm.BeginInvoke(new Action(() => openForm.Top -= form.Height + 5));
+                if (openForm.IsHandleCreated)
+                    openForm.BeginInvoke(new Action(() => openForm.Top -= form.Height + 5));
+                else
+                    openForm.Top -= form.Height + 5;
             }
 
             openForms.Add(form);
