@@ -11,6 +11,7 @@ namespace Microsoft.WindowsAPICodePack.Dialogs
     public enum TaskDialogProgressBarState
     {
         Marquee = 0,
-        Error = 1
+        Error = 1,
+        Normal = 2
     }
 }

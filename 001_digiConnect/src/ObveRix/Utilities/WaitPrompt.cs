@@ -164,7 +164,7 @@ namespace ObveRix.Utilities
             if (dialog != null)
             {
                 closeButton.Enabled = true;
-                progressBar.State = TaskDialogProgressBarState.Error;
+                progressBar.State = TaskDialogProgressBarState.Normal;
             }
             else
             {
