@@ -783,9 +783,9 @@ namespace digiConnect {
 				}
 			}
 
-			// The three self-tests run in order off the UI thread, and the first failure ends the
-			// sequence so that later stages keep their earlier icons. inTest is cleared in the
-			// continuation whether the tests passed or failed.
+			// The three self-tests run in order on the UI thread's scheduler, and the first failure
+			// ends the sequence so that later stages keep their earlier icons. inTest is cleared in
+			// the continuation whether the tests passed or failed.
 			Task.Factory.StartNew(() => {
 				using (new Hourglass()) {
 					// TEST WI-FI
@@ -819,7 +819,7 @@ namespace digiConnect {
 					}
 					configuredigicardAUT.TestIDStatus = Properties.Resources.success;
 				}
-			}).ContinueWith((task) => 
+			}, System.Threading.CancellationToken.None, TaskCreationOptions.None, TaskScheduler.FromCurrentSynchronizationContext()).ContinueWith((task) => 
 				inTest = false
 			);
 		}
