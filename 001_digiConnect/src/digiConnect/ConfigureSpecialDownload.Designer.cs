@@ -100,7 +100,7 @@ namespace digiConnect
                     checkBoxTREP3.Checked = false;
                     checkBoxTREP3.Enabled = false;
                 }
-                checkBoxTREP3.Invoke(new EventHandler(checkBoxTREP_CheckedChanged));
+                checkBoxTREP_CheckedChanged(checkBoxTREP3, EventArgs.Empty);
             }
             else if (sender == checkBoxTREP3)
             {
@@ -115,7 +115,7 @@ namespace digiConnect
                     checkBoxTREP4.Checked = false;
                     checkBoxTREP4.Enabled = false;
                 }
-                checkBoxTREP4.Invoke(new EventHandler(checkBoxTREP_CheckedChanged));
+                checkBoxTREP_CheckedChanged(checkBoxTREP4, EventArgs.Empty);
             }
             else if (sender == checkBoxTREP4)
             {
@@ -130,7 +130,7 @@ namespace digiConnect
                     checkBoxTREP5.Checked = false;
                     checkBoxTREP5.Enabled = false;
                 }
-                checkBoxTREP5.Invoke(new EventHandler(checkBoxTREP_CheckedChanged));
+                checkBoxTREP_CheckedChanged(checkBoxTREP5, EventArgs.Empty);
             }
             else if (sender == checkBoxTREP5)
             {
