@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
 using HardwareStandIn;
@@ -237,6 +238,13 @@ namespace digiConnect.Tests
             Assert.Equal(new TimeReal(1765616400).ToString(), status.CurrentStatusPropertyCollection[1].Value);
             Assert.Equal("3", status.CurrentStatusPropertyCollection[2].Value);
             Assert.Equal("1536", status.CurrentStatusPropertyCollection[3].Value);
+
+            // A block longer than 255 bytes is walked to its end; no section starts past 255.
+            byte[] longBlock = new byte[300];
+            device.CurrentStatus(0).CopyTo(longBlock, 0);
+            Task<CurrentStatus> decoding = Task.Run(() => new CurrentStatus(module.ModuleSectionsCollection[0], longBlock));
+            Assert.True(decoding.Wait(10000), "a 300-byte status block was still being decoded after 10 s");
+            Assert.Equal(status.CurrentStatusPropertyCollection.Select(p => p.Name), decoding.Result.CurrentStatusPropertyCollection.Select(p => p.Name));
         }
 
         /// <summary>

@@ -15,38 +15,38 @@ namespace digiConnect
         {
             CurrentStatusPropertyCollection = new List<CurrentStatusProperty>(sections.Count);
 
-            // Position is a byte, so data longer than 255 bytes would wrap the counter and never
-            // end the loop.
-            byte position = 0;
+            // Position is an int, so data of any length is walked without wrapping the counter;
+            // sections are keyed by byte, so none starts past offset 255.
+            int position = 0;
             while (position < data.Length)
             {
                 // Offsets with no section are skipped one byte at a time; a section's size decides
                 // how far to jump.
-                if (sections.Contains(position))
+                if (position <= byte.MaxValue && sections.Contains((byte)position))
                 {
                     CurrentStatusProperty property = new CurrentStatusProperty();
-                    property.Name = sections[position].Description;
+                    property.Name = sections[(byte)position].Description;
                     // The description is looked up from the first byte of the section only, as two
                     // upper-case hex digits.
-                    property.Description = GetPropertyDescription(sections[position], data[position]);
-                    switch (sections[position].DataType)
+                    property.Description = GetPropertyDescription(sections[(byte)position], data[position]);
+                    switch (sections[(byte)position].DataType)
                     {
                         case "TimeReal":
                             property.Value = Valnenix.System.ByteArray.ToTimeReal(data, position).ToString();
                             break;
                         case "UInt24":
                         case "UInt32":
-                            property.Value = Valnenix.System.ByteArray.ToUInt32(data, position, sections[position].Size).ToString();
+                            property.Value = Valnenix.System.ByteArray.ToUInt32(data, position, sections[(byte)position].Size).ToString();
                             break;
                         default:
                             // Any data type other than TimeReal, UInt24 or UInt32, including an
                             // empty one, is shown as spaced hex.
-                            property.Value = Valnenix.System.ByteArray.ToHexString(data, position, sections[position].Size, " ");
+                            property.Value = Valnenix.System.ByteArray.ToHexString(data, position, sections[(byte)position].Size, " ");
                             break;
                     }
                     CurrentStatusPropertyCollection.Add(property);
                     // A section of size zero would leave position unchanged and loop forever.
-                    position += sections[position].Size;
+                    position += sections[(byte)position].Size;
                 }
                 else
                 {
