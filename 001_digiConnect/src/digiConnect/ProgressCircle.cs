@@ -18,6 +18,7 @@ namespace digiConnect
             timerProgress = new System.Timers.Timer();
             timerProgress.Elapsed += new System.Timers.ElapsedEventHandler(timerProgress_Elapsed);
             timerProgress.Interval = 150;
+            timerProgress.SynchronizingObject = this;
         }
 
         public void StartAnimation()
@@ -58,6 +59,10 @@ namespace digiConnect
 
         private void timerProgress_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
+            if (!timerProgress.Enabled)
+            {
+                return;
+            }
             for (int itr = 0; itr < numberOfCircles; itr++)
             {
                 circleAlpha[itr] = 20;
