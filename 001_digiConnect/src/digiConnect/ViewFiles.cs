@@ -298,7 +298,7 @@ namespace digiConnect
 			}
 			
 			// Sort in the opposite order or change the sort column.
-			if(comparer.SortBy == sortBy)
+			if(comparer != null && comparer.SortBy == sortBy)
 			{
 				// Flips direction by multiplying the enum value by -1, which relies on Ascending
 				// and Descending being numeric opposites. Re-sorting is explicit here because the
