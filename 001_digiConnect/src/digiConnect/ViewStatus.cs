@@ -63,7 +63,7 @@ namespace digiConnect
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             backgroundWorker.CancelAsync();
-            if (backgroundWorker.IsBusy)
+            while (backgroundWorker.IsBusy)
             {
                 Application.DoEvents();
                 Thread.Sleep(1);
@@ -147,7 +147,11 @@ namespace digiConnect
                 {
                     stopspinner.Dispose();
 
-                    pictureBoxError.BackgroundImage = null;
+                    try
+                    {
+                        BeginInvoke((MethodInvoker)(() => pictureBoxError.BackgroundImage = null));
+                    }
+                    catch (InvalidOperationException) { } // Form already closed, nothing to clear
                 }, null, Properties.Settings.Default.CurrentStatusPoll / 2, Timeout.Infinite); // Stop the spinner after a short while
 
                 // Columns are sized only when filling an empty list: on first data, after a
