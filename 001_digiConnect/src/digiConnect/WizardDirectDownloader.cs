@@ -116,6 +116,13 @@ namespace digiConnect
 
         void DirectDownloader_DownloadProgress(object sender, DownloadProgressEventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke ((MethodInvoker) delegate { DirectDownloader_DownloadProgress (sender, e); });
+                return;
+            }
+            if (downloadInProgress == null) return;
+
             // The size is shown in kilobytes, so 2048 bytes displays as 2.
             downloadInProgress.Progress = string.Format (Properties.Resources.DownloadProgress, ((decimal) e.Size) / 1024.0M);
         }
