@@ -296,6 +296,7 @@ namespace digiConnect
 			catch {
 				// Any failure, including a network error, a service error or a rejected filename,
 				// is reported only as the service being unavailable.
+				while (!IsHandleCreated && !IsDisposed) Thread.Sleep (1);
 				this.Invoke (new Action(() => { FirmwareServiceStatus(false); } ));
 			}
         }
