@@ -42,6 +42,7 @@ namespace digiConnect {
 				if ((value == 0) || (value == 0xff)) {
 					checkBoxGPSAuto.Checked = true;
 				} else {
+					checkBoxGPSAuto.Checked = false;
 					numericGPS.Value = value;
 				}
 			}
