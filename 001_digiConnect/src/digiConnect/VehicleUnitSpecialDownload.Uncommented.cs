@@ -301,9 +301,9 @@ namespace digiConnect
                 checkBoxTREP2.Checked = false;
                 checkBoxTREP2.Enabled = false;
                 // If TREP2 was already unchecked, setting Checked to false raises no
-                // CheckedChanged. Control.Invoke with an EventHandler calls it with the control as
-                // sender, so this forces the cascade to run anyway.
-                checkBoxTREP2.Invoke(new EventHandler(checkBoxTREP_CheckedChanged));
+                // CheckedChanged, so the handler is called with the control as sender to run the
+                // cascade anyway.
+                checkBoxTREP_CheckedChanged(checkBoxTREP2, EventArgs.Empty);
             }
         }
 
@@ -328,7 +328,7 @@ namespace digiConnect
                 }
                 // Forces the next level to re-evaluate even when its Checked value did not change,
                 // the same way as in checkBoxSpecial_CheckedChanged.
-                checkBoxTREP3.Invoke(new EventHandler(checkBoxTREP_CheckedChanged));
+                checkBoxTREP_CheckedChanged(checkBoxTREP3, EventArgs.Empty);
             }
             else if (sender == checkBoxTREP3)
             {
@@ -343,7 +343,7 @@ namespace digiConnect
                     checkBoxTREP4.Checked = false;
                     checkBoxTREP4.Enabled = false;
                 }
-                checkBoxTREP4.Invoke(new EventHandler(checkBoxTREP_CheckedChanged));
+                checkBoxTREP_CheckedChanged(checkBoxTREP4, EventArgs.Empty);
             }
             else if (sender == checkBoxTREP4)
             {
@@ -358,7 +358,7 @@ namespace digiConnect
                     checkBoxTREP5.Checked = false;
                     checkBoxTREP5.Enabled = false;
                 }
-                checkBoxTREP5.Invoke(new EventHandler(checkBoxTREP_CheckedChanged));
+                checkBoxTREP_CheckedChanged(checkBoxTREP5, EventArgs.Empty);
             }
             else if (sender == checkBoxTREP5)
             {
