@@ -174,16 +174,19 @@ namespace digiConnect.Tests
             bool closed = false;
             try
             {
-                UiThread.OnUiThread(() =>
+                // RunUi's context brings the panel's worker completion back to this thread, which
+                // Close waits for.
+                UiThread.RunUi(host =>
                 {
                     using (Form form = new Form())
                     {
                         WizardCardReader panel = new WizardCardReader(reader);
                         panel.PanelClosed += (o, e) => closed = true;
                         form.Controls.Add(panel);
-                        form.Show();
+                        form.Show(host);
                         Call(panel, "toolStripMenu_Click", Field<TaskButton>(panel, "taskItemStop"), EventArgs.Empty);
                     }
+                    return true;
                 });
                 Assert.True(closed);
                 Assert.Equal(new[] { "fob3" }, Properties.ApplicationSettings.Default.ExcludedCardReaders);
