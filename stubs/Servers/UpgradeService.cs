@@ -1,5 +1,5 @@
 // Stands in for the digiCentral upgrade web service: the ServiceSoap contract
-// (001_digiConnect/src/digiConnect/digiCentral/Website/ServiceSoap.cs) as SOAP 1.1 over HTTP,
+// (digiConnect/src/digiConnect/digiCentral/Website/ServiceSoap.cs) as SOAP 1.1 over HTTP,
 // namespace "digiCentral.Website", at http://127.0.0.1:<port>/Service.asmx. It answers from the
 // files in <dataFolder>/upgrades (see Upgrades.cs) and reports an upgrade only for a newer version.
 using System;
