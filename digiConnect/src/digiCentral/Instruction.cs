@@ -25,7 +25,7 @@ namespace digiCentral
         /// </summary>
         public Instruction(byte command)
         {
-            this.instruction = new Byte[] { 0x55, command, 0x00, 0x00, 0x00 };
+            this.instruction = new Byte[] { Packet.Header, command, 0x00, 0x00, 0x00 };
             this.instruction[this.instruction.Length - 1] = Packet.GetChecksum(this.instruction);
         }
 
@@ -38,7 +38,7 @@ namespace digiCentral
             var length = ByteArray.FromUInt16((UInt16)data.Length);
 
             this.instruction = new Byte[data.Length + 4 + 1];
-            this.instruction[0] = 0x55; // Header
+            this.instruction[0] = Packet.Header;
             this.instruction[1] = command;
             length.CopyTo(this.instruction, 2);
             data.CopyTo(this.instruction, 4);
