@@ -236,7 +236,7 @@ namespace digiCentral
         #region digiCentral 1 commands
         public void AskAcknowledge()
         {
-            Send(0xaa, new Byte[0]);
+            Send(Instructions.Acknowledge.Ask, new Byte[0]);
         }
 
         public void SetSerialNumber(String serialNumber)
@@ -247,7 +247,7 @@ namespace digiCentral
             serialNumberData.SetRange(0, ByteArray.FromIA5String(serialNumber));
 
             // Send the serial number to the digiCentral device
-            Send(0xd3, serialNumberData.ToBytes());
+            Send(Instructions.Device.Hello, serialNumberData.ToBytes());
 
             // The response data contains the time of the connection
             connectedAt = ByteArray.ToTimeReal(received, 0);
@@ -259,7 +259,7 @@ namespace digiCentral
 
             // Registration takes two round trips: the server first returns its time, then expects
             // this derived reply.
-            Send(0xd4, ByteArray.FromIA5String(response));
+            Send(Instructions.Device.Authenticate, ByteArray.FromIA5String(response));
         }
 
         public void UploadFile(String filename, TimeReal downloadDate)
@@ -278,7 +278,7 @@ namespace digiCentral
                 // Report starting progress
                 OnProgress(new ProgressEventArgs(progressMin, progressMax, (int)0));
 
-                Send(0xfc, ByteArray.Concat(fileType, dataLength, ByteArray.FromTimeReal(downloadDate)));
+                Send(Instructions.File.Create, ByteArray.Concat(fileType, dataLength, ByteArray.FromTimeReal(downloadDate)));
 
                 uint blockOffset = 0;
                 uint fileOffset = 0;
@@ -320,7 +320,7 @@ namespace digiCentral
 
                     // Each block carries its start offset as 24 bits, which limits offsets to 16
                     // MB.
-                    Send(0xfd, ByteArray.Concat(ByteArray.FromUInt24(blockOffset), dataBlock.ToBytes()));
+                    Send(Instructions.File.Write, ByteArray.Concat(ByteArray.FromUInt24(blockOffset), dataBlock.ToBytes()));
 
                     blockOffset = fileOffset;
 
@@ -392,10 +392,10 @@ namespace digiCentral
             // The packet is 4 header bytes, the data and 1 checksum byte; the checksum is computed
             // while its own slot is still zero.
             var buffer = new Byte[data.Length + 4 + 1];
-            buffer[0] = Packet.Header;
-            buffer[1] = instruction;
-            length.CopyTo(buffer, 2);
-            data.CopyTo(buffer, 4);
+            buffer[PacketBytePosition.Header] = Packet.Header;
+            buffer[PacketBytePosition.Instruction] = instruction;
+            length.CopyTo(buffer, PacketBytePosition.Length);
+            data.CopyTo(buffer, PacketBytePosition.Data);
             buffer[buffer.Length - 1] = Packet.GetChecksum(buffer);
             client.GetStream().Write(buffer, 0, buffer.Length);
             OnDataSent(new DataEventArgs(buffer));
@@ -505,7 +505,7 @@ namespace digiCentral
                     insertPos += bytesRead;
                 }
 
-                if (insertPos >= 4)
+                if (insertPos >= PacketBytePosition.Data)
                     return true; // Have received at least the header and length fields (4 bytes)
 
                 if (DateTime.Now > timeout)
@@ -522,7 +522,7 @@ namespace digiCentral
                 throw new ChecksumFailureException();
 
             // Check if the message is an acknowledge
-            if (received[1] / 16 == 0xa)
+            if (received[PacketBytePosition.Instruction] / 16 == Instructions.Groups.Acknowledge)
                 ReceiveAcknowledge();
         }
 
@@ -543,7 +543,7 @@ namespace digiCentral
 
             // The total packet size is the 4-byte header, the data length and 1 checksum byte; for
             // example, data length 6 gives 11.
-            var dataLength = 4 + ByteArray.ToInt16(received, 2) + 1;
+            var dataLength = PacketBytePosition.Data + ByteArray.ToInt16(received, PacketBytePosition.Length) + 1;
             while (true)
             {
                 if (client.GetStream().DataAvailable)
@@ -566,25 +566,25 @@ namespace digiCentral
 
         private void ReceiveAcknowledge()
         {
-            switch (received[1])
+            switch (received[PacketBytePosition.Instruction])
             {
                 // 0xae carries error details and 0xaf means the command was not recognised; both
                 // stop the command with an exception.
-                case 0xae:
+                case Instructions.Acknowledge.Error:
                     ReceiveError();
                     return;
-                case 0xaf:
+                case Instructions.Acknowledge.Failure:
                     throw new DigiCentralException(Resources.CommandNotRecognised);
             }
 
             // If the digiCentral device has acknowledged that the command was accepted and
             // the command has response data, adjust the received array to remove the headers
-            var length = ByteArray.ToInt16(received, 2);
+            var length = ByteArray.ToInt16(received, PacketBytePosition.Length);
             if (length > 0)
             {
                 // After this, received holds only the response data, and callers such as
                 // SetSerialNumber read it from index 0.
-                Array.Copy(received, 4, received, 0, length);
+                Array.Copy(received, PacketBytePosition.Data, received, 0, length);
                 Array.Resize(ref received, length);
             }
             else
@@ -593,16 +593,16 @@ namespace digiCentral
 
         private void ReceiveError()
         {
-            var length = ByteArray.ToInt16(received, 2);
+            var length = ByteArray.ToInt16(received, PacketBytePosition.Length);
             // A 2-byte payload is shown only as a hex error code.
             if (length == 2)
-                throw new DigiCentralException(String.Format(Resources.GeneralError, ByteArray.ToHexString(received, 4, 2)));
+                throw new DigiCentralException(String.Format(Resources.GeneralError, ByteArray.ToHexString(received, PacketBytePosition.Data, 2)));
             if (length > 2)
             {
                 // A zero status after command 0xd3 or 0xd1 is treated as a device that is not
                 // authorised; the text after the two code bytes is the message.
-                if ((received[4] == 0xd3 ||
-                    received[4] == 0xd1) && received[5] == 0x00)
+                if ((received[PacketBytePosition.Data] == Instructions.Device.Hello ||
+                    received[PacketBytePosition.Data] == 0xd1) && received[5] == 0x00)
                     throw new UnauthorisedDeviceException(ByteArray.ToIA5String(received, 6, length - 2));
                 else
                     throw new DigiCentralException(ByteArray.ToIA5String(received, 6, length - 2));

@@ -38,10 +38,10 @@ namespace digiCentral
             var length = ByteArray.FromUInt16((UInt16)data.Length);
 
             this.instruction = new Byte[data.Length + 4 + 1];
-            this.instruction[0] = Packet.Header;
-            this.instruction[1] = command;
-            length.CopyTo(this.instruction, 2);
-            data.CopyTo(this.instruction, 4);
+            this.instruction[PacketBytePosition.Header] = Packet.Header;
+            this.instruction[PacketBytePosition.Instruction] = command;
+            length.CopyTo(this.instruction, PacketBytePosition.Length);
+            data.CopyTo(this.instruction, PacketBytePosition.Data);
             this.instruction[this.instruction.Length - 1] = Packet.GetChecksum(this.instruction);
         }
 

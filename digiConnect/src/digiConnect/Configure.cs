@@ -3075,7 +3075,7 @@ namespace digiConnect {
 			options.TREP05 = control.TREP05;
 			// A TREP02 value of 252 selects a date-range download. Only in that case is the
 			// profile's date range copied into the device's download date range.
-			if ((uint)control.TREP02 == 252) {
+			if (control.TREP02 == VUDownloadOptions.TREP02.Range) {
 				Device.VUDownloadOptions.DownloadDateRange.Start = control.DateRangeStart;
 				Device.VUDownloadOptions.DownloadDateRange.End = control.DateRangeEnd;
 			}

@@ -88,7 +88,7 @@ namespace digiConnect {
 				// When activities are disabled the getter returns 0 whatever option is selected,
 				// so the day count and date range are ignored.
 				if ( !checkBoxTREP02.Checked ) {
-					return 0;
+					return VUDownloadOptions.TREP02.None;
 				}
 
 				if ( radioActivitiesSince.Checked ) {
@@ -113,7 +113,7 @@ namespace digiConnect {
 				// Unchecking the activities box here raises setting_Changed, which clears every
 				// activity radio button. The branches below then select the one that matches
 				// value, so the unchecked state is set before any choice is restored.
-				checkBoxTREP02.Checked = ( (uint)( value ) != 0 );
+				checkBoxTREP02.Checked = ( value != VUDownloadOptions.TREP02.None );
 
 				if ( value == VUDownloadOptions.TREP02.SinceDownload ) {
 					radioActivitiesSince.Checked = true;
@@ -127,7 +127,7 @@ namespace digiConnect {
 				else if ( value == VUDownloadOptions.TREP02.All ) {
 					radioActivitiesAll.Checked = true;
 				}
-				else if ( value != 0 ) {
+				else if ( value != VUDownloadOptions.TREP02.None ) {
 					radioActivitiesLast.Checked = true;
 					// Values above 250 or below 1 fall outside the NumericUpDown range, and
 					// assigning them throws ArgumentOutOfRangeException.

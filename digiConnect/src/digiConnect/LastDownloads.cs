@@ -125,7 +125,7 @@ namespace digiConnect
             }
             else if (pi.PropertyType == typeof(SinceLastDefaults))
             {
-                if ((SinceLastDefaults)value == 0)
+                if ((SinceLastDefaults)value == SinceLastDefaults.AllAtOnce)
                 {
                     // all
                     text = Properties.Resources.LastDownloadsAll;

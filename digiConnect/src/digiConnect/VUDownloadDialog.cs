@@ -33,7 +33,7 @@ namespace digiConnect
 				// When activities are unticked the result is 0, whatever radio button is selected.
 				if (!this.checkBoxTREP02.Checked)
 				{
-					downloadOptions.Activities = 0;
+					downloadOptions.Activities = (byte)DownloadOptions.ActivitiesOptions.NONE;
 				}
 				else if (this.radioActivitiesAll.Checked)
 				{
@@ -62,7 +62,7 @@ namespace digiConnect
 
 			set
 			{
-				this.checkBoxTREP02.Checked = value.Activities != 0;
+				this.checkBoxTREP02.Checked = value.Activities != (byte)DownloadOptions.ActivitiesOptions.NONE;
 				switch ((DownloadOptions.ActivitiesOptions)value.Activities)
 				{
 					case DownloadOptions.ActivitiesOptions.ALL:

@@ -97,7 +97,7 @@ namespace digiConnect
             {
                 // Setting the checkbox first raises setting_Changed, which resets the radio
                 // buttons; the branches below then pick the requested one, so this order matters.
-                this.checkBoxTREP02.Checked = ((uint)value != 0);
+                this.checkBoxTREP02.Checked = value != VUDownloadOptions.TREP02.None;
                 if (value == VUDownloadOptions.TREP02.Since)
                     this.radioActivitiesSince.Checked = true;
                 else if (value == VUDownloadOptions.TREP02.VULast)

@@ -132,7 +132,7 @@ namespace digiConnect
             {
                 if (!checkBoxTREP02.Checked)
                 {
-                    return 0;
+                    return VUDownloadOptions.TREP02.None;
                 }
 
                 if (radioActivitiesSince.Checked)
@@ -163,7 +163,7 @@ namespace digiConnect
             set
             {
                 // A value of 0 unticks the block and leaves the radio buttons as they were.
-                checkBoxTREP02.Checked = (uint)value != 0;
+                checkBoxTREP02.Checked = value != VUDownloadOptions.TREP02.None;
                 switch (value)
                 {
                     case VUDownloadOptions.TREP02.TREP02_ACTIVITIES_SINCE_LAST_DOWNLOAD:
@@ -181,7 +181,7 @@ namespace digiConnect
                     // Any non-zero value that is not one of the named members is read as a day
                     // count.
                     default:
-                        if (value != 0)
+                        if (value != VUDownloadOptions.TREP02.None)
                         {
                             radioActivitiesLast.Checked = true;
                             numericDaysActivities.Value = (int)value;

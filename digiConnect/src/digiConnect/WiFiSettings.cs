@@ -306,7 +306,7 @@ namespace digiConnect
                                 {
                                     comboBoxSSID.DroppedDown = true;
                                 }));
-                            }, null, 100, -1);
+                            }, null, 100, Timeout.Infinite);
                         }
                     }
                     finally

@@ -134,14 +134,14 @@ namespace digiConnect
 
             // Setup a thread so the form can display while the devices are initialized.
             System.Threading.Timer timer = null;
-            // One-shot timer: the period of -1 means the callback runs once, 2000 ms after load,
+            // One-shot timer: the infinite period means the callback runs once, 2000 ms after load,
             // so the form paints before device setup. The timer disposes itself inside its own
             // callback. The local is assigned long before the callback can fire.
             timer = new System.Threading.Timer(delegate
             {
                 timer.Dispose();
                 this.Start_Callback();
-            }, null, 2000, -1);
+            }, null, 2000, Timeout.Infinite);
         }
 
         protected override void OnMove(EventArgs e)
@@ -318,7 +318,7 @@ namespace digiConnect
                         }
                     }
 
-                }, null, 1000, -1);
+                }, null, 1000, Timeout.Infinite);
             }
 
             // Initialise the Card Readers and devices

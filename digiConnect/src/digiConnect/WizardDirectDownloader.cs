@@ -297,7 +297,7 @@ namespace digiConnect
 
                 // These defaults are used until the user first confirms the dialog, which then
                 // saves the chosen options.
-                if (options == null) options = new DownloadOptions { Activities = 253, EventsFaults = true, DetailedSpeed = false };
+                if (options == null) options = new DownloadOptions { Activities = (byte)DownloadOptions.ActivitiesOptions.VU_READY_FOR_TRANSFER, EventsFaults = true, DetailedSpeed = false };
 
                 VUDownloadDialog downloadDlg = new VUDownloadDialog { DownloadOptions = options };
                 if (downloadDlg.ShowDialog(this) == DialogResult.OK)
