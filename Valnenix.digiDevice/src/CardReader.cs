@@ -105,8 +105,7 @@ namespace Valnenix.digiDevice
         /// </summary>
         public void WriteTachographCardDownloadDate()
         {
-            byte[] date = ByteArray.FromTimeReal(DateTime.UtcNow);
-            WriteCardDownload(date);
+            WriteCardDownload(ByteArray.FromTimeReal(DateTime.UtcNow));
         }
 
         /// <summary>

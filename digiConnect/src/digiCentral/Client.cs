@@ -276,7 +276,7 @@ namespace digiCentral
                 var progressMax = (int)fs.Length;
 
                 // Report starting progress
-                OnProgress(new ProgressEventArgs(progressMin, progressMax, (int)0));
+                OnProgress(new ProgressEventArgs(progressMin, progressMax, 0));
 
                 Send(Instructions.File.Create, ByteArray.Concat(fileType, dataLength, ByteArray.FromTimeReal(downloadDate)));
 
@@ -501,8 +501,7 @@ namespace digiCentral
             {
                 if (client.GetStream().DataAvailable)
                 {
-                    var bytesRead = client.GetStream().Read(received, insertPos, received.Length - insertPos);
-                    insertPos += bytesRead;
+                    insertPos += client.GetStream().Read(received, insertPos, received.Length - insertPos);
                 }
 
                 if (insertPos >= PacketBytePosition.Data)
@@ -548,8 +547,7 @@ namespace digiCentral
             {
                 if (client.GetStream().DataAvailable)
                 {
-                    var bytesRead = client.GetStream().Read(received, insertPos, received.Length - insertPos);
-                    insertPos += bytesRead;
+                    insertPos += client.GetStream().Read(received, insertPos, received.Length - insertPos);
                 } 
                 if (insertPos >= dataLength)
                 {

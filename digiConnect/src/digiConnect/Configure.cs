@@ -501,11 +501,9 @@ namespace digiConnect {
 							lanConnection.UseDHCP = true;
 						}
 						else {
-							var ipAddress = configureLAN.IPAddress;
-							var subnetMask = configureLAN.Subnet;
 							lanConnection.UseDHCP = false;
-							lanConnection.IPAddress = ipAddress;
-							lanConnection.SubnetMask = subnetMask;
+							lanConnection.IPAddress = configureLAN.IPAddress;
+							lanConnection.SubnetMask = configureLAN.Subnet;
 							lanConnection.DefaultGateway = configureLAN.Gateway;
 							lanConnection.PreferredDNS = configureLAN.PreferredDNS;
 							lanConnection.AlternateDNS = configureLAN.AlternateDNS;
@@ -1874,8 +1872,7 @@ namespace digiConnect {
 			configureWifiAdaptor = new ConfigureWifiAdaptor(Device);
 			AddControlToForm(configureWifiAdaptor);
 
-			WiFiConnections wifiAdaptor = Device.WiFiConnections;
-			foreach (WiFiConnection connection in wifiAdaptor) {
+			foreach (WiFiConnection connection in Device.WiFiConnections) {
 				configureWifiAdaptor.Add(connection);
 			}
 
@@ -1919,8 +1916,7 @@ namespace digiConnect {
 				// device status block.
 				byte[] registration = Device.ConfigRead(128);
 				textBoxRegistration.Text = ByteArray.ToString(registration, 0, 14);
-				registration = Device.ConfigRead(129);
-				textBoxLastAuthenticated.Text = ByteArray.ToTimeReal(registration, 0).ToLocalString();
+				textBoxLastAuthenticated.Text = ByteArray.ToTimeReal(Device.ConfigRead(129), 0).ToLocalString();
 			}
 
 			labelVehicle.Visible = true;
@@ -2669,7 +2665,7 @@ namespace digiConnect {
 
 				// The whole edited configuration object is written back in one assignment after
 				// all the property sets.
-				Device.DeviceConfiguration = (DeviceConfiguration)config;
+				Device.DeviceConfiguration = config;
 			}
 
 			return true;
@@ -3168,11 +3164,9 @@ namespace digiConnect {
 					lan.UseDHCP = true;
 				}
 				else {
-					var ipAddress = configureLAN.IPAddress;
-					var subnetMask = configureLAN.Subnet;
 					lan.UseDHCP = false;
-					lan.IPAddress = ipAddress;
-					lan.SubnetMask = subnetMask;
+					lan.IPAddress = configureLAN.IPAddress;
+					lan.SubnetMask = configureLAN.Subnet;
 					lan.DefaultGateway = configureLAN.Gateway;
 					lan.PreferredDNS = configureLAN.PreferredDNS;
 					lan.AlternateDNS = configureLAN.AlternateDNS;

@@ -132,7 +132,6 @@ namespace digiConnect
                             // pairs, every field ending in a zero byte. For "Dest\0" "3\0" "1\0"
                             // the name is "Dest" and there is one parameter with Name 3 and
                             // Datatype 1; the loop stops once k reaches the final zero.
-                            int j = 0;
                             int k = Array.IndexOf<byte>(response, 0);
                         
                             var destination = new Destination(ByteArray.ToIA5String(response, 0, k));
@@ -149,7 +148,6 @@ namespace digiConnect
                                 // throws here and shows the server warning.
                                 destination.Parameters.Add(new Parameter() 
                                         { Name = Convert.ToUInt16(name), Datatype = (Datatypes)Convert.ToUInt16(datatype) });
-                                j++;
                             }
 
                             destinations.Add(destination);

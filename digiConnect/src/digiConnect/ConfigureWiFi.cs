@@ -356,9 +356,7 @@ namespace digiConnect
         {
           comboBoxSSID.Items.Clear();
 
-          var scanList = Device.WiFiScan();
-
-          foreach( WiFiScanInfo scanInfo in scanList )
+          foreach( WiFiScanInfo scanInfo in Device.WiFiScan() )
           {
             // Ad hoc networks are left out. A network matching the remembered SSID becomes
             // selected.

@@ -253,8 +253,7 @@ namespace digiConnect {
                 // only the "scan" entry that the finally block re-inserts.
                 using (new Hourglass()) {
                     this.comboBoxSSID.Items.Clear();
-                    var list = this.CardReader.WiFiScan();
-                    foreach (WiFiScanInfo scanInfo in list) {
+                    foreach (WiFiScanInfo scanInfo in this.CardReader.WiFiScan()) {
                         // Ad hoc networks are left out; only other networks are offered.
                         if (scanInfo.IsAdhoc) {
                             continue;

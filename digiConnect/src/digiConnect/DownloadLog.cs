@@ -47,8 +47,7 @@ namespace digiConnect
             using (Hourglass hourglass = new Hourglass())
             {
                 DisplayLogItems();
-                ListViewLogItemComparer comparer = new ListViewLogItemComparer(ListViewLogItem.SortBy.ID);
-                listLog.ListViewItemSorter = comparer;
+                listLog.ListViewItemSorter = new ListViewLogItemComparer(ListViewLogItem.SortBy.ID);
                 listLog.SetSortIcon(columnID.Index, SortOrder.Ascending);
             }
 

@@ -36,8 +36,7 @@ namespace digiConnect
                 TaskbarManager.Instance.SetApplicationIdForSpecificWindow(this.Handle, appId);
             }
 
-            var resourceName = string.Format("Icon_{0}", deviceType);
-            object resource = Properties.Resources.ResourceManager.GetObject(resourceName);
+            object resource = Properties.Resources.ResourceManager.GetObject(string.Format("Icon_{0}", deviceType));
             // Falls back to the unsupported icon when no resource is named after the device type
             // or the resource is not an icon.
             this.Icon = resource as Icon ?? Properties.Resources.Icon_unsupported;

@@ -104,8 +104,7 @@ namespace digiConnect
         private void InitializeComponent()
         {
             // Select the correct device icon
-            string iconString = NetworkedDevice.DeviceType.ToString();
-            object iconResource = Properties.Resources.ResourceManager.GetObject(string.Format("Icon_{0}", iconString));
+            object iconResource = Properties.Resources.ResourceManager.GetObject(string.Format("Icon_{0}", NetworkedDevice.DeviceType));
             this.Icon = iconResource as Icon ?? Properties.Resources.Icon_unsupported;
 
             this.SuspendLayout();

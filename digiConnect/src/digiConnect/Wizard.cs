@@ -417,8 +417,7 @@ namespace digiConnect
             string key = e.Device.Identity.SerialNumber;
             if (WizardDevices.ContainsKey(key))
             {
-                var wiz = WizardDevices[key];
-                wiz.BatteryLow();
+                WizardDevices[key].BatteryLow();
             }
         }
 

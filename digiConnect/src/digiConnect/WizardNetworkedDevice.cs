@@ -283,7 +283,7 @@ namespace digiConnect
                 digiConnect.digiCentral.Website.ServiceSoapClient webservice = new digiConnect.digiCentral.Website.ServiceSoapClient();
 
                 FirmwareVersion fwVersion = NetworkedDevice.FirmwareVersion;
-                if (webservice.IsFirmwareUpgradeAvailable(NetworkedDevice.SerialNumber, fwVersion.Major, fwVersion.Minor, fwVersion.Edition, (byte) fwVersion.Resources, 0)) {
+                if (webservice.IsFirmwareUpgradeAvailable(NetworkedDevice.SerialNumber, fwVersion.Major, fwVersion.Minor, fwVersion.Edition, fwVersion.Resources, 0)) {
                     byte[] data = webservice.GetFirmwareUpgrade (NetworkedDevice.SerialNumber, fwVersion.Major, fwVersion.Minor, fwVersion.Edition, 0, 0);
                     string filename = webservice.GetFirmwareFilename (NetworkedDevice.SerialNumber, fwVersion.Major, fwVersion.Minor, fwVersion.Edition, 0, 0);
                     SaveFirmware (filename, data);

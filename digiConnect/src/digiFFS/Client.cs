@@ -44,8 +44,7 @@ namespace digiFFS
         public byte[] GetDestinations(byte index)
         {
             var request = new digiCentral.Instruction(Instructions.Device.DestinationSupported, new byte[] { index }).ToBytes();
-            var stream = client.GetStream();
-            stream.Write(request, 0, request.Length);
+            client.GetStream().Write(request, 0, request.Length);
 
             var header = Read(PacketBytePosition.Data);
             if (header[PacketBytePosition.Header] != digiCentral.Packet.Header)
