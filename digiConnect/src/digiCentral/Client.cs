@@ -542,17 +542,17 @@ namespace digiCentral
 
             // The total packet size is the 4-byte header, the data length and 1 checksum byte; for
             // example, data length 6 gives 11.
-            var dataLength = PacketBytePosition.Data + ByteArray.ToInt16(received, PacketBytePosition.Length) + 1;
+            var packetLength = PacketBytePosition.Data + ByteArray.ToInt16(received, PacketBytePosition.Length) + 1;
             while (true)
             {
                 if (client.GetStream().DataAvailable)
                 {
                     insertPos += client.GetStream().Read(received, insertPos, received.Length - insertPos);
                 } 
-                if (insertPos >= dataLength)
+                if (insertPos >= packetLength)
                 {
                     // Ignore unused bytes in the list
-                    Array.Resize(ref received, dataLength);
+                    Array.Resize(ref received, packetLength);
                     break;
                 }
                 if (DateTime.Now > timeout)

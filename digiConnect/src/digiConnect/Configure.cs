@@ -550,12 +550,12 @@ namespace digiConnect {
 					// NetworkSettings.xml next to the executable. With no file or no matching ID,
 					// the fields are left as they are.
 					MobileNetworkInfo info = Device.MobileNetworkInfo();
-					string s = Path.Combine(Path.GetDirectoryName(ApplicationInfo.AssemblyPath), "NetworkSettings.xml");
-					if (File.Exists(s)) {
+					string networkSettingsPath = Path.Combine(Path.GetDirectoryName(ApplicationInfo.AssemblyPath), "NetworkSettings.xml");
+					if (File.Exists(networkSettingsPath)) {
 						NetworkSettings settings = new NetworkSettings();
 						Type[] extraTypes = new Type[] { typeof(NetworkSetting) };
 						XmlSerializer serializer = new XmlSerializer(settings.GetType(), extraTypes);
-						using (StreamReader sr = new StreamReader(s)) {
+						using (StreamReader sr = new StreamReader(networkSettingsPath)) {
 							settings = (NetworkSettings)serializer.Deserialize(sr);
 							sr.Close();
 						}
@@ -737,14 +737,14 @@ namespace digiConnect {
 					case DeviceTypes.digivu3: {
 							// dynamic is used because digivu and digivu3 have different
 							// configuration types that both expose TimeZone and DaylightSaving.
-							dynamic x = Device.DeviceConfiguration;
+							dynamic configuration = Device.DeviceConfiguration;
 							// The time zone is counted in half-hour units. For example, UTC+1 (60
 							// minutes) is 2, and UTC+5:30 (330 minutes) is 11. Only the base
 							// offset is used, and daylight saving is a separate flag. A negative
 							// offset is stored as a signed byte (UTC-5 is -10, 246).
-							x.TimeZone = (byte)(sbyte)(e.SetLocalTimeOffset ? TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes / 30d : 0d);
-							x.DaylightSaving = (Bit)(e.SetLocalTimeOffset ? TimeZoneInfo.Local.SupportsDaylightSavingTime : false);
-							Device.DeviceConfiguration = x;
+							configuration.TimeZone = (byte)(sbyte)(e.SetLocalTimeOffset ? TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes / 30d : 0d);
+							configuration.DaylightSaving = (Bit)(e.SetLocalTimeOffset ? TimeZoneInfo.Local.SupportsDaylightSavingTime : false);
+							Device.DeviceConfiguration = configuration;
 							break;
 						}
 					case DeviceTypes.digipostpro2: {

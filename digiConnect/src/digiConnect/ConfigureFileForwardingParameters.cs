@@ -56,11 +56,11 @@ namespace digiConnect
                 // as the fields.
                 for (byte i = 0; i < parameters.Length; i++)
                 {
-                    var veParameter = (TextBox)Controls.Find(string.Format("textBoxParameter{0}", i), true)[0];
+                    var textBoxParameter = (TextBox)Controls.Find(string.Format("textBoxParameter{0}", i), true)[0];
 
                     parameters[i].Name = newParameters[i].Name;
                     parameters[i].Datatype = newParameters[i].Datatype;
-                    parameters[i].Value = veParameter.Text;
+                    parameters[i].Value = textBoxParameter.Text;
                 }
 
                 return parameters;

@@ -74,9 +74,9 @@ namespace digiConnect
                 // Width -1 fits the contents and -2 fits the header; the wider is kept, so neither
                 // the label nor a value is cut off.
                 this.columnProperty.Width = -1;
-                int widthWithHeader = this.columnProperty.Width;
+                int widthForContents = this.columnProperty.Width;
                 this.columnProperty.Width = -2;
-                this.columnProperty.Width = Math.Max(widthWithHeader, this.columnProperty.Width);
+                this.columnProperty.Width = Math.Max(widthForContents, this.columnProperty.Width);
 
                 this.columnValue.Width = -2;
             }

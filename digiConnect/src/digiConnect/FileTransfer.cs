@@ -71,14 +71,14 @@ namespace digiConnect
         public static void Add(DateTime downloadDate, string sourceFilename)
         {
             var index = 0;
-            var zipName = Path.Combine(folder, downloadDate.ToString("yyyyMMddHHmm"));
-            while (File.Exists(zipName))
+            var queuedFilename = Path.Combine(folder, downloadDate.ToString("yyyyMMddHHmm"));
+            while (File.Exists(queuedFilename))
             {
                 index++;
-                zipName = string.Format("{0} ({1})", Path.Combine(folder, downloadDate.ToString("yyyyMMddHHmm")), index);
+                queuedFilename = string.Format("{0} ({1})", Path.Combine(folder, downloadDate.ToString("yyyyMMddHHmm")), index);
             }
             // File.Copy does not overwrite, so the loop above has to find a free name first.
-            File.Copy(sourceFilename, zipName);
+            File.Copy(sourceFilename, queuedFilename);
         }
 
         /// <summary>
@@ -87,13 +87,13 @@ namespace digiConnect
         public static void Add(DateTime downloadDate, byte[] data)
         {
             var index = 0;
-            var zipName = Path.Combine(folder, downloadDate.ToString("yyyyMMddHHmm"));
-            while (File.Exists(zipName))
+            var queuedFilename = Path.Combine(folder, downloadDate.ToString("yyyyMMddHHmm"));
+            while (File.Exists(queuedFilename))
             {
                 index++;
-                zipName = string.Format("{0} ({1})", Path.Combine(folder, downloadDate.ToString("yyyyMMddHHmm")), index);
+                queuedFilename = string.Format("{0} ({1})", Path.Combine(folder, downloadDate.ToString("yyyyMMddHHmm")), index);
             }
-            using (var fileStream = new FileStream(zipName, FileMode.Create, FileAccess.Write, FileShare.Read))
+            using (var fileStream = new FileStream(queuedFilename, FileMode.Create, FileAccess.Write, FileShare.Read))
             {
                 var binaryWriter = new BinaryWriter(fileStream);
                 binaryWriter.Write(data);

@@ -30,11 +30,11 @@ namespace digiConnect
                                                                     xmlNode.Attributes["description"].Value, 
                                                                     Convert.ToByte(size != null?size.Value:"1"),
                                                                     datatype != null?datatype.Value:"");
-                    foreach (XmlNode sectionsNode in xmlNode.SelectNodes("Value"))
+                    foreach (XmlNode valueNode in xmlNode.SelectNodes("Value"))
                     {
                         // Value ids are compared with the hex text of the status byte, so they
                         // should be two upper-case digits such as "0A".
-                        moduleSection.ModuleSectionValues.Add(sectionsNode.Attributes["id"].Value, sectionsNode.InnerText);
+                        moduleSection.ModuleSectionValues.Add(valueNode.Attributes["id"].Value, valueNode.InnerText);
                     }
                     // A repeated section id within one group throws on Add.
                     moduleSections.Add(id, moduleSection);

@@ -285,10 +285,10 @@ namespace digiConnect
 				{
 					listViewNetworkDevices.Items.RemoveByKey(ipAddress.ToString());
 				}
-				ListViewItem items = new ListViewItem(new string[] { ipAddress.ToString(), textBoxComment.Text });
-				items.Name = ipAddress.ToString();
-				listViewNetworkDevices.Items.Add(items);
-				items.Selected = true;
+				ListViewItem item = new ListViewItem(new string[] { ipAddress.ToString(), textBoxComment.Text });
+				item.Name = ipAddress.ToString();
+				listViewNetworkDevices.Items.Add(item);
+				item.Selected = true;
 				listViewNetworkDevices.Select();
 				// -1 sizes the first column to its contents and -2 stretches the last column to
 				// fill the rest of the list.

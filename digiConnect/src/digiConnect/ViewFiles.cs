@@ -451,7 +451,7 @@ namespace digiConnect
 			{
 				Interval = 10
 			};
-			timer.Tick += (o, i) =>
+			timer.Tick += (o, ea) =>
 			{
 				timer.Dispose();
 
@@ -596,7 +596,7 @@ namespace digiConnect
 
 			// The count is drawn just past the highlight box: 20 + 4 = 24 pixels beyond the text
 			// width.
-			var unreadPoint = new Point(fileTypeWidth + 24, 0);
+			var countPoint = new Point(fileTypeWidth + 24, 0);
 
 			// The unread count in brackets takes priority, and the total count in square brackets
 			// is shown only when everything is archived. Nothing is drawn when the folder is
@@ -606,14 +606,14 @@ namespace digiConnect
 				// Underlining is removed so the count does not look like part of the link.
 				using (Font unreadFont = new Font(font, font.Style & ~FontStyle.Underline))
 				{
-					e.Graphics.DrawString(string.Format("({0})", counts.Unread), unreadFont, Brushes.Blue, unreadPoint);
+					e.Graphics.DrawString(string.Format("({0})", counts.Unread), unreadFont, Brushes.Blue, countPoint);
 				}
 			}
 			else if (counts.Count > 0)
 			{
 				using (Font readFont = new Font(font, font.Style & ~FontStyle.Underline))
 				{
-					e.Graphics.DrawString(string.Format("[{0}]", counts.Count), readFont, Brushes.Green, unreadPoint);
+					e.Graphics.DrawString(string.Format("[{0}]", counts.Count), readFont, Brushes.Green, countPoint);
 				}
 			}
 		}
@@ -720,7 +720,7 @@ namespace digiConnect
 
 		private void ShowFileTypes()
 		{
-			var driverTachoFileFound = false;
+			var firmwareFileFound = false;
 			var customFileFound = false;
 
 			// Counts are rebuilt from zero on every pass, so a refresh never accumulates totals.
@@ -756,7 +756,7 @@ namespace digiConnect
 				// Either kind of firmware makes the Firmware folder visible.
 				if (item.Type == Types.Firmware | item.Type == Types.DownloadableFirmware)
 				{
-					driverTachoFileFound = true;
+					firmwareFileFound = true;
 				}
 				else if (item.Type == Types.Custom)
 				{
@@ -764,7 +764,7 @@ namespace digiConnect
 				}
 			}
 
-			if (driverTachoFileFound)
+			if (firmwareFileFound)
 			{
 				expandoFileTypes.ShowControl(panelFirmware);
 			}
@@ -799,7 +799,7 @@ namespace digiConnect
 
 		private void ShowFiles()
 		{
-			var redrawFiles = false;
+			var newFilesFound = false;
 
 			try
 			{
@@ -833,7 +833,7 @@ namespace digiConnect
 						if ((directoryItem.Status & Status.Archived) != Status.Archived)
 						{
 							item.Font = new Font(item.Font, FontStyle.Bold);
-							redrawFiles = true;
+							newFilesFound = true;
 						}
 					}
 				}
@@ -850,7 +850,7 @@ namespace digiConnect
 				// the new, rebuilt list.
 				Invoke(new EventHandler(listDirectory_SelectedIndexChanged));
 
-				if(redrawFiles)
+				if(newFilesFound)
 				{
 					expandoFileManagement.ShowControl(taskItemDownloadNew);
 				}
@@ -1377,10 +1377,10 @@ namespace digiConnect
 					// 120 gives 120. Mono works widths out only at EndUpdate, so it still reads -2
 					// here and is left at -2, which there also takes the larger of the two.
 					column.Width = -1;
-					int headerWidth = column.Width;
-					column.Width = -2;
 					int dataWidth = column.Width;
-					column.Width = dataWidth < 0 ? dataWidth : Math.Max(headerWidth, dataWidth);
+					column.Width = -2;
+					int headerWidth = column.Width;
+					column.Width = headerWidth < 0 ? headerWidth : Math.Max(dataWidth, headerWidth);
 				}
 				// The Size column is sized to its data only.
 				columnSize.Width = -1;

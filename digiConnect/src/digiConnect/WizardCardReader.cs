@@ -450,7 +450,7 @@ namespace digiConnect
         private void CheckFirmwareUpgrades()
         {
             // Wait at Least 1 Second
-            DateTime minutes = DateTime.Now.AddSeconds(1);
+            DateTime expiry = DateTime.Now.AddSeconds(1);
             try
             {
                 // Check for a new upgrades
@@ -479,7 +479,7 @@ namespace digiConnect
                 }
 
                 // Minimum Wait
-                while (DateTime.Now < minutes)
+                while (DateTime.Now < expiry)
                     System.Threading.Thread.Sleep(1);
 
                 // UI Thread

@@ -39,14 +39,14 @@ namespace ObveRix.Utilities
         {
             var helper = new ExceptionMessageBox(ex);
             helper.Symbol = ExceptionMessageBoxSymbol.Information;
-            var title = Form.ActiveForm;
-            if (title == null)
+            var owner = Form.ActiveForm;
+            if (owner == null)
             {
                 helper.Caption = ApplicationInfo.Title;
                 helper.Show();
             }
             else
-                helper.Show(title);
+                helper.Show(owner);
         }
     }
 

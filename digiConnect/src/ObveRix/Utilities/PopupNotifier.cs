@@ -378,9 +378,9 @@ namespace ObveRix.Utilities
 
                 // Take blocks until a request arrives, so cancellation is only seen after the next
                 // request.
-                var method = arrangePopups.Take();
-                if (method != null)
-                    method.ArrangePopup(method.PopupNotifier);
+                var request = arrangePopups.Take();
+                if (request != null)
+                    request.ArrangePopup(request.PopupNotifier);
             }
         }
 
