@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using HardwareStandIn;
 using Valnenix.digiDevice;
 using Xunit;
+using static digiConnect.Tests.UiThread;
 
 namespace digiConnect.Tests
 {
@@ -64,11 +65,6 @@ namespace digiConnect.Tests
             }
             Assert.NotNull(device);
             return device;
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         private static void Call(object owner, string name, params object[] arguments)

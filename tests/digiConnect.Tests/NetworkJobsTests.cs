@@ -9,6 +9,7 @@ using digiConnect.Properties;
 using HardwareStandIn;
 using Valnenix.digiDevice;
 using Xunit;
+using static digiConnect.Tests.UiThread;
 
 namespace digiConnect.Tests
 {
@@ -58,11 +59,6 @@ namespace digiConnect.Tests
         }
 
         #region Helpers
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
 
         private static void Click(object owner, string handler)
         {

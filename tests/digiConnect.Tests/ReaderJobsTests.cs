@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using HardwareStandIn;
 using Valnenix.digiDevice;
 using Xunit;
+using static digiConnect.Tests.UiThread;
 
 namespace digiConnect.Tests
 {
@@ -111,11 +112,6 @@ namespace digiConnect.Tests
                     DeviceManager.CardReaders.CardReaderConnected -= handler;
                 }
             }
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
         private static object Call(object target, string name, params object[] args)

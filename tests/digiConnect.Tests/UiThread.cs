@@ -173,7 +173,10 @@ namespace digiConnect.Tests
             return stages;
         }
 
-        private static T Field<T>(object owner, string name)
+        /// <summary>
+        /// Reads a private instance field of a screen or panel by name.
+        /// </summary>
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
