@@ -205,8 +205,8 @@ namespace Valnenix.Files
         /// </summary>
         public string CardIssuingMemberStateAlpha
         {
-            // Unlike the other properties this one has no null check on the identification.
-            get { return NationAlpha.GetNationAlpha(this.WorkshopCardIdentification.cardIssuingMemberState); }
+            // Null when there is no identification, as for the other text properties.
+            get { return this.WorkshopCardIdentification != null ? NationAlpha.GetNationAlpha(this.WorkshopCardIdentification.cardIssuingMemberState) : null; }
         }
 
         /// <summary>
@@ -217,9 +217,8 @@ namespace Valnenix.Files
         {
             get
             {
-                // This reads ActivityDailyRecords without a null check, even though that property
-                // can return null.
-                ActivityDailyRecord record = this.ActivityDailyRecords.Newest;
+                // A card without activity records has no newest record either.
+                ActivityDailyRecord record = this.ActivityDailyRecords != null ? this.ActivityDailyRecords.Newest : null;
                 if (record == null)
                 {
                     return TimeReal.MinValue;

@@ -181,6 +181,13 @@ namespace digiConnect.Tests
             var file = Open(WorkshopCardFile(activity));
 
             Assert.True(file.WorkshopCard.LastActivity == (TimeReal)new DateTime(2024, 1, 5, 17, 40, 0, DateTimeKind.Utc));
+
+            // A workshop card without activity records or identification has no last activity
+            // and no issuing nation.
+            var bare = Open(Join(Block(0x0002, 0, new byte[25]), Block(0x0501, 0, Join(Bytes(2), new byte[9]))));
+            Assert.Equal(Types.WorkshopCard, bare.Type);
+            Assert.True(bare.WorkshopCard.LastActivity == TimeReal.MinValue);
+            Assert.Null(bare.WorkshopCard.CardIssuingMemberStateAlpha);
         }
 
         [Fact]
