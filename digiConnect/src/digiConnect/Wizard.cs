@@ -295,7 +295,8 @@ namespace digiConnect
                 System.Threading.Timer timer = null;
                 // One-shot timer 1000 ms after the options screen closes. Readers the
                 // DeviceManager already lists get a panel here. The name and exclusion checks stop
-                // a second panel if a connected event has already added one.
+                // a second panel if a connected event has already added one; they run on the UI
+                // thread with the add, as the connected event's do.
                 timer = new System.Threading.Timer(delegate
                 {
                     timer.Dispose();
@@ -303,19 +304,19 @@ namespace digiConnect
                     foreach (CardReader reader in DeviceManager.CardReaders)
                     {
                         string name = reader.Name;
-                        if (!WizardCardReaders.ContainsKey(name) && !Properties.ApplicationSettings.Default.ExcludedCardReaders.Contains(name))
+                        // Panels are controls, so they are created on the UI thread. This
+                        // callback runs on a thread-pool thread.
+                        this.Invoke(new Action(() =>
                         {
-                            // Panels are controls, so they are created on the UI thread. This
-                            // callback runs on a thread-pool thread.
-                            this.Invoke(new Action(() =>
+                            if (!WizardCardReaders.ContainsKey(name) && !Properties.ApplicationSettings.Default.ExcludedCardReaders.Contains(name))
                             {
                                 WizardCardReader wiz = new WizardCardReader(reader);
                                 this.flowLayoutPanelAreas.Controls.Add(wiz);
                                 wiz.PanelClosed += WizardCardReader_PanelClosed;
                                 WizardCardReaders.Add(name, wiz);
                                 Application.DoEvents();
-                            }));
-                        }
+                            }
+                        }));
                     }
 
                 }, null, 1000, Timeout.Infinite);
