@@ -63,13 +63,7 @@ namespace Valnenix.digiDevice.Files
                     metadata.Type = Types.WorkshopCard;
                     metadata.Name = (file.WorkshopCard.CardHolderSurname ?? "").TrimEnd() + " " + (file.WorkshopCard.CardHolderFirstNames ?? "").TrimEnd();
                     metadata.ReadCard(bytes);
-                    try
-                    {
-                        metadata.DownloadDate = file.WorkshopCard.LastActivity;
-                    }
-                    catch (NullReferenceException)
-                    {
-                    }
+                    metadata.DownloadDate = file.WorkshopCard.LastActivity;
                     break;
                 case Valnenix.Files.Types.ControlCard:
                     metadata.Type = Types.ControlDataFile;
